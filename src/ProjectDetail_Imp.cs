@@ -1,0 +1,33 @@
+using System;
+using System.Data.SqlClient;
+using ZalviRo.Utils;
+using ZalviRo.Data.BaseFact;
+using ZalviRo.Data.CustomBaseFact;
+using ZalviRo.Utils.DataFilter;
+using ZalviRo.Data.DataFilter;
+namespace ZalviRo.wms.Data.Model
+{
+    [Serializable]
+    class ProjectDetail_Imp : ProjectDetail_base_Imp
+    {
+        protected override void CmdPrepare(System.Data.SqlClient.SqlCommand sqlCmd)
+        {
+            base.CmdPrepare(sqlCmd);
+            wms.Data.Model.ProjectDetail tmpModelobj = ((wms.Data.Model.ProjectDetail)(this.modelObj));
+            switch (_cust_op_flag)
+            {
+                case 100:
+                    this._strSql = "SELECT  * FROM t_ProjectDetail WHERE pd_project=@ID";
+                    sqlCmd.CommandText = this._strSql;
+                    sqlCmd.Parameters.AddWithValue("@ID", tmpModelobj._pd_project);
+                    break;
+                case 200:
+                    this._strSql = "SELECT  * FROM t_Filesmgr WHERE File_ProjectDetail=@ID and dr=1";
+                    sqlCmd.CommandText = this._strSql;
+                    sqlCmd.Parameters.AddWithValue("@ID", tmpModelobj.ID);
+                    break;          
+            }
+            
+        }
+    }
+}

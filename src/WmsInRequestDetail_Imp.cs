@@ -1,0 +1,37 @@
+using System;
+
+using System.Transactions;
+using System.Data.SqlClient;
+using Utils;
+using System.Web.UI.WebControls;
+
+namespace ZalviRo.wms.Data.Model
+{
+    /// <summary>
+    /// model_imp
+    /// </summary>
+	[Serializable ]
+	class WmsInRequestDetail_Imp : WmsInRequestDetail_base_Imp
+    {
+        #region override
+        protected override void CmdPrepare(SqlCommand sqlCmd)
+        {
+            base.CmdPrepare(sqlCmd);
+            WmsInRequestDetail model = (WmsInRequestDetail)modelObj;
+
+            switch (_cust_op_flag)
+            {
+                #region 客户定义SQL查询
+
+                case 100:
+                    _strSql = "SELECT * FROM t_wmsInRequestDetail WHERE NAME = @NAME";
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@NAME", model.CmdParameters[0]);
+                    break;
+
+                #endregion
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Data;
+using ZalviRo.Utils;
+using ZalviRo.Data;
+using ZalviRo.Data.BaseFact;
+using ZalviRo.Data.CustomBaseFact;
+using System.Data.SqlClient;
+using ZalviRo.Data.LogicService;
+using ZalviRo.Data.BaseObject;
+using ZalviRo.wms.Utils.FileFact;
+
+namespace ZalviRo.wms.Data.Model
+{
+    [Serializable]
+    public class WmsOutRequestDetail : WmsOutRequestDetail_base
+    {
+        public WmsOutRequestDetail() : base() { }
+        public WmsOutRequestDetail(int id) : base(id) { }
+        public WmsOutRequestDetail(DataRow dr) : base(dr) { }
+        protected override void getImp()
+        {
+            this.model_imp = new WmsOutRequestDetail_Imp();
+        }
+        public DataSet QueryByName(string name)
+        {
+            this.cmdParameters[0] = name;
+            return this.CustQuery(100);
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Data.SqlClient;
+using System.Data.Common;
+using Utils;
+
+namespace ZalviRo.wms.Data.Model
+{
+	/// <summary>
+	/// t_workplanDetail表的映射,用于增创改查该表的记录
+	/// </summary>
+    [Serializable]
+    internal class WorkplanDetail_Imp : WorkplanDetail_base_Imp
+    {
+        protected override void CmdPrepare(SqlCommand sqlCmd)
+        {
+            base.CmdPrepare(sqlCmd);
+            WorkplanDetail _model = (WorkplanDetail)modelObj;
+            switch (_cust_op_flag)
+            {
+               
+                case 100:
+                    _strSql =
+                        @"SELECT * FROM t_workplanDetail WHERE  wpd_workplan = @NAME";
+
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@NAME", _model._wpd_workplan);
+                    break;
+            }
+        }
+    }
+
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Data.SqlClient;
+using System.Web;
+
+using ZalviRo.Utils;
+using ZalviRo.Data.BaseObject;
+
+namespace ZalviRo.wms.Data.Model
+{
+    [Serializable]
+    internal class TrainingDetail_Imp:TrainingDetail_base_Imp    {
+            protected override void CmdPrepare(SqlCommand sqlCmd)
+            {
+                base.CmdPrepare(sqlCmd);
+                TrainingDetail tmp = (TrainingDetail)modelObj;
+                
+                switch (_cust_op_flag)
+                {
+                    case 100:
+                        _strSql = "SELECT * FROM t_trainingDetail WHERE train_lesson = @NAME";
+                        sqlCmd.CommandText = _strSql;
+                        sqlCmd.Parameters.AddWithValue("@NAME", tmp._train_lesson);                       
+                        break;
+                }
+            }
+    }
+}
