@@ -3,7 +3,6 @@ using System.Data;
 
 using ZalviRo.Data.BaseObject;
 using System.Data.SqlClient;
-using ZalviRo.Safe;
 
 namespace ZalviRo.wms.Data.Model
 {

@@ -3,7 +3,6 @@ using System.Data;
 
 using ZalviRo.Utils;
 using ZalviRo.Data;
-using ZalviRo.Data.OracleClientUtility;
 using ZalviRo.Data.BaseObject;
 
 namespace ZalviRo.wms.Data.Model {

@@ -4,7 +4,6 @@ using ZalviRo.Data;
 using ZalviRo.Utils;
 using System.Data.OleDb;
 using ZalviRo.Data.BaseObject;
-using MySysInfo;
 namespace ZalviRo.wms.Data.Model
 {
     /// <summary>

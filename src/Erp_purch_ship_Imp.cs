@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using ZalviRo.Utils;
-using ZalviRo.Safe;
 using ZalviRo.Data;
 using ZalviRo.Data.BaseObject;
 using System.Dynamic;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using ZalviRo.Data.Access;
 using ZalviRo.Data.BaseObject;
 
 namespace ZalviRo.wms.Data.Model

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using ZalviRo.Data.BaseObject;
 using ZalviRo.Utils;
-using ZalviRo.wms.Utils;
 
 namespace ZalviRo.wms.Data.Model {
     /// <summary>

@@ -1,9 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using ZalviRo.Utils;
-using ZalviRo.DA;
 using ZalviRo.Data.BaseObject;
-using ZalviRo.Common;
 
 namespace ZalviRo.wms.Data.Model
 {

@@ -3,7 +3,6 @@ using System.Data;
 
 using System.Data.SqlClient;
 
-using ZalviRo.Data.DAL;
 
 namespace ZalviRo.wms.Data.Model
 {

@@ -2,9 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using ZalviRo.Utils;
-using ZalviRo.DA;
 using ZalviRo.Data.BaseObject;
-using ZalviRo.Common;
 
 namespace ZalviRo.wms.Data.Model
 {

@@ -2,19 +2,18 @@ using System;
 using System.Data;
 using ZalviRo.Utils;
 using ZalviRo.Data;
-using ZalviRo.Data.BaseFact;
-using ZalviRo.Data.CustomBaseFact;
 using System.Data.SqlClient;
-using ZalviRo.Data.LogicService;
 using ZalviRo.Data.BaseObject;
-using  ZalviRo.Utils.DataFilter;
-using  ZalviRo.Data.DataFilter;
 using System.Collections;
 namespace ZalviRo.wms.Data.Model
 {
     [Serializable]
     public  class Project:Project_base
     {
+        public const int CUST_OPERATION_QUERYBYINDIVIDUAL = 100, CUST_OPERATION_QUERYMAXID = 200, CUST_OPERATION_QUERYBYINDIVIDUALYEAR = 300,
+            CUST_OPERATION_QUERYBYDEPTYEAR = 400, CUST_OPERATION_QUERYBYYEARMONTH = 500, CUST_OPERATION_QUERYBYYEAR = 600,
+            CUST_OPERATION_QUERYLOWERDEPTYMPROJECT = 700, CUST_OPERATION_QUERYLOWERDEPTYMPROJECTMONTH = 800,
+            CUST_OPERATION_QUERYSCORERANKMONTH = 900, CUST_OPERATION_QUERYSCORERANKYEAR = 1000;
         public Project() : base() { }
         public Project(int id) : base(id) { }
         protected internal string _prjMasterName = "";

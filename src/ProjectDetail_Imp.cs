@@ -1,10 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using ZalviRo.Utils;
-using ZalviRo.Data.BaseFact;
-using ZalviRo.Data.CustomBaseFact;
-using ZalviRo.Utils.DataFilter;
-using ZalviRo.Data.DataFilter;
 namespace ZalviRo.wms.Data.Model
 {
     [Serializable]

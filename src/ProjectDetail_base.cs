@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 
-using Utils;
 using ZalviRo.Data;
 using ZalviRo.Data.BaseObject;
 using ZalviRo.Utils;

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using ZalviRo.Data.BaseObject;
+using ZalviRo.Utils;
 
 namespace ZalviRo.wms.Data.Model {
 	/// <summary>
@@ -10,6 +11,9 @@ namespace ZalviRo.wms.Data.Model {
 	/// </summary>
 	[Serializable]
 	public class  Project_base  : BaseModel {
+		public const int OPERATION_CREATE = (int)enumOperators.ADD, OPERATION_UPDATE = (int)enumOperators.MODIFY, OPERATION_DELETE = (int)enumOperators.DELETE,
+		    OPERATION_QUERYBYID = (int)enumOperators.QUERYBYPK, OPERATION_QUERYCUSTDATASET = (int)enumOperators.QUERY, OPERATION_QUERYALLDATASET = (int)enumOperators.QUERYACTIVED,
+		    OPERATION_QUERYMAXID = (int)enumOperators.QUERYMAXPK, OPERATION_QUERYCOUNT = (int)enumOperators.QUERYCOUNT;
 
 		#region Model 元素
 

@@ -1,10 +1,7 @@
 using System;
 using ZalviRo.Utils;
 using ZalviRo.Data;
-using ZalviRo.Data.BaseFact;
-using ZalviRo.Data.CustomBaseFact;
 using System.Data.SqlClient;
-using ZalviRo.Data.LogicService;
 using ZalviRo.Data.BaseObject;
 namespace ZalviRo.wms.Data.Model
 {

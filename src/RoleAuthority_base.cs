@@ -12,6 +12,9 @@ namespace ZalviRo.wms.Data.Model
 	[Serializable]
 	public  class RoleAuthority_base:BaseModel
 	{
+		public const int OPERATION_CREATE = (int)enumOperators.ADD, OPERATION_UPDATE = (int)enumOperators.MODIFY, OPERATION_DELETE = (int)enumOperators.DELETE,
+		    OPERATION_QUERYBYID = (int)enumOperators.QUERYBYPK, OPERATION_QUERYCUSTDATASET = (int)enumOperators.QUERY, OPERATION_QUERYALLDATASET = (int)enumOperators.QUERYACTIVED,
+		    OPERATION_QUERYMAXID = (int)enumOperators.QUERYMAXPK, OPERATION_QUERYCOUNT = (int)enumOperators.QUERYCOUNT;
 		//构造函数
 
 		public RoleAuthority_base():base()

@@ -1,7 +1,6 @@
 using System; 
 using System.Data;
 using ZalviRo.Data.BaseObject;
-using ZalviRo.Data.Interface;
 using System.Data.SqlClient; 
 using ZalviRo.Utils;
 

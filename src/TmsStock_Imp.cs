@@ -3,7 +3,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 
 using ZalviRo.Utils;
-using ZalviRo.Utils.DbHelper;
 using ZalviRo.Data.BaseObject;
 
 

@@ -2,8 +2,6 @@ using System;
 
 using System.Transactions;
 using System.Data.SqlClient;
-using Utils;
-using System.Web.UI.WebControls;
 namespace ZalviRo.wms.Data.Model
 {
     /// <summary>

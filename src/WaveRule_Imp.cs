@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 
-using Utils;
 using ZalviRo.Data;
 
 namespace ZalviRo.wms.Data.Model

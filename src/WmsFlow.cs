@@ -2,10 +2,7 @@ using System;
 using System.Data;
 using ZalviRo.Utils;
 using System.Data.SqlClient;
-using ZalviRo.Data.LogicService;
 using ZalviRo.Data.BaseObject;
-using ZalviRo.wms.Utils.FileFact;
-using ZalviRo.Utils.DataFilter;
 
 namespace ZalviRo.wms.Data.Model
 {

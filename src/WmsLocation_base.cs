@@ -2,7 +2,6 @@ using System.Data;
 
 using System.Data.SqlClient;
 
-using ZalviRo.Data.DAL;
 
 using System;
 

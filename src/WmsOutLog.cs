@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using ZalviRo.Safe;
 using ZalviRo.Utils;
 using ZalviRo.Data.BaseObject;
 using System.Data.SqlClient;

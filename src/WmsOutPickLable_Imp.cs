@@ -2,7 +2,6 @@ using ZalviRo.wms.CVO.common;
 using System;
 using System.Data.SqlClient;
 using System.Linq;
-using Utils;
 namespace ZalviRo.wms.Data.Model
 {
     [Serializable]

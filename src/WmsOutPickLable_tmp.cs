@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
-using ZalviRo.Common;
 using ZalviRo.Data.BaseObject;
 using ZalviRo.Utils;
 

@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using ZalviRo.Data.BaseObject;
 using ZalviRo.wms.Data;
-using ZalviRo.Utils.Common;
 
 namespace ZalviRo.wms.Data.Model
 {

@@ -4,9 +4,7 @@ using System.Data.SqlClient;
 using System.Transactions;
 using System.Data;
 
-using MySysInfo;
 using BaseObject = ZalviRo.Data.BaseObject;
-using DbUtils = ZalviRo.Data.DbUtils;
 using Utils = ZalviRo.Utils;
 
 namespace ZalviRo.wms.Data.Model

@@ -2,12 +2,8 @@ using System;
 using System.Data;
 using ZalviRo.Utils;
 using ZalviRo.Data;
-using ZalviRo.Data.BaseFact;
-using ZalviRo.Data.CustomBaseFact;
 using System.Data.SqlClient;
-using ZalviRo.Data.LogicService;
 using ZalviRo.Data.BaseObject;
-using ZalviRo.wms.Utils.FileFact;
 
 namespace ZalviRo.wms.Data.Model
 {

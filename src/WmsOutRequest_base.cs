@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using ZalviRo.Utils;
 using ZalviRo.Data;
 using ZalviRo.Data.BaseObject;
-using ZalviRo.Utils.Exceptions;
 
 
 namespace ZalviRo.wms.Data.Model

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 
-using ZalviRo.Data.DAL;
 
 using ZalviRo.Data.BaseObject;
 

@@ -8,6 +8,20 @@ namespace ZalviRo.wms.Data.Model
     [Serializable]
     class WmsStock_Imp : WmsStock_base_Imp
     {
+        internal static class OperatioCmd
+        {
+            public const int cust_fetch_all_alert = 98, cust_fetch_all = 99, cust_fetch_all_desc_alert = 101, cust_fetch_all_bulk_batch_alert = 102,
+                cust_batch_by_locationId_skuId = 103, cust_fetch_all_bulk_alert = 199, cust_fetch_ext_by_goodId_batch = 200,
+                cust_fetch_ext_by_skuCode = 202, cust_fetch_ext_by_goodsId = 203, cust_fetch_ext_by_location = 204,
+                cust_fetch_ext_by_skuId = 2011, cust_fetch_inStock_MultiBoxNum = 300, cust_fecth_by_OrderNo = 400,
+                cust_fetch_goods_by_keyWord = 401, cust_fetch_batches_by_goodsBatch = 500, cust_fetch_batches_by_skuId = 501,
+                cust_fetch_batches_by_skuCode = 502, cust_fetch_details_by_locId = 600, cust_fetch_details_by_barcode = 605,
+                cust_fetch_details_by_barcode_4wince = 610, cust_fetch_stockForLoc = 620, cust_fetch_stock_compare_erp = 700,
+                cust_fetch_stockRecord_4wince = 800, cust_fetch_erpBalance_by_barcode = 900, cust_update_maintain_exception = 1000,
+                cust_update_maintain_date = 1100, cust_fetch_by_skuId_condition = 1200, cust_fetch_free_locations = 1300,
+                cust_fetch_all_reportInOut = 1400, cust_fetch_stockInLoc_pecent = 1500,
+                cust_fetch_rC = 1600, cust_batch_by_locationId = 1610, cust_fetch_by_skuId = 1620;
+        }
         protected override void CmdPrepare(SqlCommand sqlCmd)
         {
             string stockState = " and locState =0 and state =0";//依据SQL视图 "WMS确认可用的货物（基于库存可用货物基础上加工）"

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using ZalviRo.Data.BaseObject;
 using ZalviRo.Utils;
-using ZalviRo.UserDefinedType;
 
 namespace ZalviRo.wms.Data.Model
 {

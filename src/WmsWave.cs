@@ -10,6 +10,7 @@ namespace ZalviRo.wms.Data.Model
     [Serializable]
     public class WmsWave : WmsWave_base
     {
+        public const int CUST_OPERATION_QUERYBYNAME = 100, CUST_OPERATION_QUERYWAVEPAGE = 200;
         public WmsWave()
         {
         }

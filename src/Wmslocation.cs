@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Data;
 using ZalviRo.Utils;
 using ZalviRo.Data.BaseObject;
-using ZalviRo.Data.DBConnection;
 using System.Collections.Generic;
 
 namespace ZalviRo.wms.Data.Model

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data.Common;
-using Utils;
 
 namespace ZalviRo.wms.Data.Model
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 
-using ZalviRo.Utils.Encrypt;
 
 namespace ZalviRo.wms.Data.Model
 {

@@ -5,7 +5,6 @@ using System.Web;
 
 using ZalviRo.Utils;
 using ZalviRo.Data.BaseObject;
-using ZalviRo.Data.Provider;
 
 namespace ZalviRo.wms.Data.Model
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using ZalviRo.Utils.Common;
 namespace ZalviRo.Data.BaseObject
 {
     [Serializable]

@@ -13,6 +13,30 @@ namespace ZalviRo.Data.BaseObject
 	[Serializable]
 	public class BaseModel_Imp : BaseOperModel_Imp
     {
+        #region 操作标志别名 (值取自 enumOperators)
+        public const int OP_ADD = (int)enumOperators.ADD, OP_UPDATE = (int)enumOperators.MODIFY, OP_DELETE = (int)enumOperators.DELETE,
+            OP_GETTMP = (int)enumOperators.QUERYBYPK, OP_GETLIST = (int)enumOperators.QUERY, OP_GETDATASET = (int)enumOperators.QUERYACTIVED,
+            OP_COUNT = (int)enumOperators.QUERYMAXPK, OP_GETROW = (int)enumOperators.QUERYCOUNT;
+        public const int OPER_FLG_INSERT = (int)enumOperators.ADD, OPER_FLG_UPDATE = (int)enumOperators.MODIFY, OPER_FLG_DELETE = (int)enumOperators.DELETE,
+            OPER_FLG_GET = (int)enumOperators.QUERYBYPK, OPER_FLG_QUERYBYPAGE = (int)enumOperators.QUERY, OPER_FLG_QUERYALL = (int)enumOperators.QUERYACTIVED,
+            OPER_FLG_GETMAXID = (int)enumOperators.QUERYMAXPK, OPER_FLG_QUERYCOUNT = (int)enumOperators.QUERYCOUNT;
+        public const int OP_INSERT = (int)enumOperators.ADD, OP_ADDNEW = (int)enumOperators.ADD, OP_REMOVE = (int)enumOperators.DELETE,
+            OP_SELECT = (int)enumOperators.QUERYBYPK, OP_LOAD = (int)enumOperators.QUERYBYPK, OP_GETMODEL = (int)enumOperators.QUERYBYPK, OP_FINDBYKEY = (int)enumOperators.QUERYBYPK,
+            OP_GET = (int)enumOperators.QUERY, OP_LOADALL = (int)enumOperators.QUERY, OP_FIND_ALL = (int)enumOperators.QUERY,
+            OP_GET_TABLE = (int)enumOperators.QUERYACTIVED, OP_LOADALL_NOPAGE = (int)enumOperators.QUERYACTIVED, OP_GETLSTALL = (int)enumOperators.QUERYACTIVED, OP_FIND_ALL_COUNTS = (int)enumOperators.QUERYACTIVED,
+            OP_MAXIMUM_ID = (int)enumOperators.QUERYMAXPK, OP_GETMAXID = (int)enumOperators.QUERYMAXPK, OP_GET_MAXID = (int)enumOperators.QUERYMAXPK,
+            OP_GET_COUNT = (int)enumOperators.QUERYCOUNT, OP_GETCOUNT = (int)enumOperators.QUERYCOUNT, OP_GET_COUNTS = (int)enumOperators.QUERYCOUNT,
+            OP_FIND_BYCONDITION = (int)enumOperators.QUERYBYCOMPANY;
+        public const int OP_INSERT_FLAG = (int)enumOperators.ADD, OP_UPDATE_FLAG = (int)enumOperators.MODIFY, OP_DELETE_FLAG = (int)enumOperators.DELETE,
+            OP_FIND_BYID_FLAG = (int)enumOperators.QUERYBYPK, OP_FIND_BYCOND_FLAG = (int)enumOperators.QUERY, OP_FIND_ALL_FLAG = (int)enumOperators.QUERYACTIVED,
+            OP_GET_IDENTITY_FLAG = (int)enumOperators.QUERYMAXPK, OP_UPDATE_ALL_FLAG = (int)enumOperators.MODIFY_NOCOMPARE;
+        public const int OP_FLAG_ADD = (int)enumOperators.ADD, OP_FLAG_UPDATE = (int)enumOperators.MODIFY, OP_FLAG_BYID_DEL = (int)enumOperators.DELETE,
+            OP_FLAG_BYID_GET = (int)enumOperators.QUERYBYPK, OP_FLAG_LIST = (int)enumOperators.QUERY, OP_FLAG_LIST_ALL = (int)enumOperators.QUERYACTIVED,
+            OP_FLAG_GET_MAX_ID = (int)enumOperators.QUERYMAXPK, OP_FLAG_GET_RECORD_COUNT = (int)enumOperators.QUERYCOUNT;
+        public const int C_OP_ADD = (int)enumOperators.ADD, C_OP_MODIFY = (int)enumOperators.MODIFY, C_OP_DELETE = (int)enumOperators.DELETE,
+            C_OP_GET_BY_KEY = (int)enumOperators.QUERYBYPK, C_OP_GET_ALL = (int)enumOperators.QUERY, C_OP_GET_UNIONTAB = (int)enumOperators.QUERYACTIVED,
+            C_OP_GET_MAXID = (int)enumOperators.QUERYMAXPK, C_OP_GET_COUNT = (int)enumOperators.QUERYCOUNT;
+        #endregion
         public BaseModel_Imp() : base() { }
 
         #region field
