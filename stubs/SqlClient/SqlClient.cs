@@ -42,6 +42,7 @@ namespace System.Data.SqlClient
     public sealed class SqlCommand : DbCommand
     {
         internal const string DateFormat = "yyyy-MM-dd HH:mm:ss.fff";
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> Rewrites = new();
         private SqlConnection _conn;
         private readonly SqlParameterCollection _params = new SqlParameterCollection();
         public SqlCommand() { }
@@ -64,25 +65,25 @@ namespace System.Data.SqlClient
         private SqliteCommand Build()
         {
             if (_conn == null || _conn.State != ConnectionState.Open) throw new InvalidOperationException("ExecuteReader requires an open and available Connection.");
-            string text = TSqlRewriter.Rewrite(CommandText, n => _params.IndexOf(n) is int k && k >= 0 && _params[k].Value is string);
+            if (string.IsNullOrEmpty(CommandText)) throw new InvalidOperationException("ExecuteReader: CommandText property has not been initialized");
+            // the rewrite depends on the text and on which parameters hold text: cached on both
+            var textParams = _params.Cast<SqlParameter>().Where(p => p.Value is string).Select(p => "@" + p.ParameterName.TrimStart('@').ToLowerInvariant()).ToList();
+            string text = Rewrites.GetOrAdd(CommandText + "\0" + string.Join(",", textParams), _ => TSqlRewriter.Rewrite(CommandText, n => textParams.Contains("@" + n.TrimStart('@').ToLowerInvariant())));
             var c = _conn.Inner.CreateCommand();
             c.CommandText = text;
             c.CommandTimeout = CommandTimeout;
-            // SQL Server matches @names without regard to case: bind under the spelling the text uses.
-            var spelled = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            foreach (Match m in Regex.Matches(text, @"(?<![@\w])@\w+")) spelled.TryAdd(m.Value, m.Value);
             HashSet<string> dateParams = null;
             foreach (SqlParameter p in _params)
             {
-                string name = p.ParameterName.StartsWith("@") ? p.ParameterName : "@" + p.ParameterName;
+                // SQL Server matches @names without regard to case: the rewrite spells them in lower case
+                string name = "@" + p.ParameterName.TrimStart('@').ToLowerInvariant();
                 if (p.Value == null)
                     throw new InvalidOperationException($"The parameterized query '{CommandText}' expects the parameter '{name}', which was not supplied.");
-                if (spelled.TryGetValue(name, out var s)) name = s;
                 object v = p.Value;
                 if (v is string str && str.Length > 0)
                 {
                     // a text bound to a datetime column is converted to a date, as SQL Server does
-                    dateParams ??= TSqlRewriter.DateParameters(text, Schema.DateColumns(_conn.Inner));
+                    dateParams ??= Schema.DateParameters(_conn.Inner, text);
                     if (dateParams.Contains(name) && TryParseDate(str, out var d)) v = d;
                 }
                 c.Parameters.Add(new SqliteParameter(name, ToSqliteValue(v)));
@@ -146,17 +147,22 @@ namespace System.Data.SqlClient
     {
         private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, HashSet<string>> Dates = new();
         private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, Dictionary<string, string>> Decls = new();
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, HashSet<string>> Params = new();
         internal static void Forget(SqliteConnection c)
         {
             Dates.TryRemove(c.DataSource, out _);
             foreach (var k in Decls.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) Decls.TryRemove(k, out _);
+            foreach (var k in Params.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) Params.TryRemove(k, out _);
         }
-        /// <summary>Names of the columns declared as dates in any table of the database.</summary>
+        /// <summary>The @names of the (rewritten) text bound to date columns, cached per text.</summary>
+        internal static HashSet<string> DateParameters(SqliteConnection c, string text) =>
+            Params.GetOrAdd(c.DataSource + "|" + text, _ => TSqlRewriter.DateParameters(text, DateColumns(c)));
+        /// <summary>Names of the columns declared as dates in any table or view of the database.</summary>
         internal static HashSet<string> DateColumns(SqliteConnection c) => Dates.GetOrAdd(c.DataSource, _ =>
         {
             var set = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             using var cmd = c.CreateCommand();
-            cmd.CommandText = "SELECT p.name, p.type FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table'";
+            cmd.CommandText = "SELECT p.name, p.type FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type IN ('table', 'view')";
             using var r = cmd.ExecuteReader();
             while (r.Read()) if (Regex.IsMatch(r.GetString(1), "DATE|TIME", RegexOptions.IgnoreCase)) set.Add(r.GetString(0));
             return set;
@@ -263,7 +269,8 @@ namespace System.Data.SqlClient
                 {
                     t = _r.GetFieldType(i);   // by the first row's value: long/double/string/byte[]
                     if (t == typeof(double)) t = typeof(decimal);
-                    if (t == typeof(byte[])) t = typeof(object);     // NULL in the first row: the value's class is unknown
+                    // a whole first value (sum of decimals 1.00 + 2.00) or NULL tells nothing of the later rows
+                    if (t == typeof(long) || t == typeof(byte[])) t = typeof(object);
                     if (t == typeof(string)) { t = typeof(object); _exprText[i] = true; }
                 }
                 _types[i] = t;
@@ -275,6 +282,7 @@ namespace System.Data.SqlClient
             Map();
             Type t = _types[i];
             if (_exprText[i] && v is string gs && GetdateText.IsMatch(gs)) return DateTime.Parse(gs, CultureInfo.InvariantCulture);
+            if (t == typeof(object) && v is double x) return (decimal)x;
             if (t == typeof(bool)) return v is string s ? (s == "1" || s.Equals("true", StringComparison.OrdinalIgnoreCase)) : Convert.ToInt64(v) != 0;
             if (t == typeof(int)) return v is long l && l >= int.MinValue && l <= int.MaxValue ? (object)(int)l : Convert.ToInt32(v, CultureInfo.InvariantCulture);
             if (t == typeof(DateTime)) return v is string ds ? DateTime.Parse(ds, CultureInfo.InvariantCulture) : new DateTime(1900, 1, 1).AddDays(Convert.ToDouble(v));

@@ -87,9 +87,9 @@ namespace System.Data.SqlClient
             t = Spacing(t);
             t = SchemaPrefixes(t);
             t = CompoundAssign(t, paramIsText);
-            t = Simple(t, paramIsText);
             t = Convert_(t);
-            t = DateArithmetic(t);
+            t = DateArithmetic(t);          // before Simple: "getdate() + @text" is days, not text
+            t = Simple(t, paramIsText);
             t = Top(t);
             var stmts = SplitTop(t, ";");
             var outp = new List<T>();
@@ -155,7 +155,7 @@ namespace System.Data.SqlClient
 
         static readonly HashSet<string> Hints = new(StringComparer.OrdinalIgnoreCase) { "nolock", "rowlock", "updlock", "readpast", "holdlock", "tablock", "xlock", "readuncommitted", "nowait", "paglock" };
 
-        // isnull(, scope_identity(), @@identity, with(nolock), truncate table, len(, datediff/dateadd unit, '+' next to a string
+        // isnull(, scope_identity(), @@identity, with(nolock), truncate table, len(, datediff/dateadd unit, '+' next to a string, @Name -> @name
         static List<T> Simple(List<T> t, Func<string, bool> paramIsText)
         {
             bool Textish(int k) => k >= 0 && k < t.Count && (t[k].Kind == K.Str || (t[k].Kind == K.Param && paramIsText != null && paramIsText(t[k].Text)));
@@ -176,8 +176,13 @@ namespace System.Data.SqlClient
                         r.AddRange(t.GetRange(i, u - i)); r.Add(new T(K.Str, "'" + t[u].Text.ToLowerInvariant() + "'")); i = u; continue;
                     }
                 }
+                if (x.Kind == K.Param) { r.Add(new T(K.Param, x.Text.ToLowerInvariant())); continue; }   // @names match without regard to case
                 if (x.Kind == K.SysVar && x.Text.Equals("@@identity", StringComparison.OrdinalIgnoreCase)) { r.Add(Tk("last_insert_rowid()")); continue; }
-                if (x.Is("truncate") && At(t, nx, "table")) { r.Add(Tk("DELETE FROM")); i = nx; continue; }
+                if (x.Is("truncate") && At(t, nx, "table") && Next(t, nx) < t.Count)
+                {   // the identity starts again, as after TRUNCATE TABLE
+                    var tb = t[Next(t, nx)];
+                    r.AddRange(Lex($"DELETE FROM {tb.Text}; DELETE FROM sqlite_sequence WHERE name = '{tb.Name}' COLLATE NOCASE")); i = Next(t, nx); continue;
+                }
                 if (x.Is("+"))
                 {
                     int p = Prev(t, i);
