@@ -87,7 +87,6 @@ namespace ZalviRo.Wms.Data.Tests
                 object e = p.GetValue(expected), a = p.GetValue(actual);
                 return !Equals(e, a) && !(e is string s && a is string r && DateTime.TryParse(r, out var d) && d == DateTime.Parse(s));
             }).Select(p => $"{p.Name}: {p.GetValue(expected)} -> {p.GetValue(actual)}");
-            Assert.Equal(expected.ID, actual.ID);
             Assert.Empty(wrong);
         }
     }
