@@ -91,6 +91,7 @@ namespace ZalviRo.wms.Data.Model
             cmdParameters[0] = operater;
             cmdParameters[1] = s;
             cmdParameters[2] = (int)rstateNew;
+            cmdParameters[3] = pickOrderNo;
             return CustOper(300);
         }
 

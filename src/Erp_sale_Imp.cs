@@ -64,6 +64,7 @@ namespace ZalviRo.wms.Data.Model
                     _strSql += tmpObj.CmdParameters[1]; // 条件
                     sqlCmd.CommandText = _strSql;
                     sqlCmd.Parameters.AddWithValue("@wmsState", tmpObj.CmdParameters[2]);
+                    sqlCmd.Parameters.AddWithValue("@pickOrderNo", tmpObj.CmdParameters[3]);
                     break;
                 case 400: // ph&批量更新 整单仓别订单状态
                     _strSql = " update t_erp_sale_d set whType =@whtype ,lastmodified=getdate() where sale_order=@orderNo";

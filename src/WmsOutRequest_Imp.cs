@@ -149,7 +149,7 @@ namespace ZalviRo.wms.Data.Model
                     
 
                 case 800:
-                    _strSql = "SELECT a.*,b.customerId FROM [t_wmsoutdetail] a left outer join t_wmsoutrequest b on a.orderNo = b.orderNo  where  b.orderType =@orderType and b.status =@status  order by b.[customerId]";
+                    _strSql = "SELECT a.*,b.customerId FROM [t_wmsoutdetail] a left outer join t_wmsoutrequest b on a.orderNo = b.orderNo  where  b.orderType =@orderType and b.state =@status  order by b.[customerId]";
 
                     sqlCmd.Parameters.AddWithValue("@orderType", vModel.CmdParameters[0]);
                     sqlCmd.Parameters.AddWithValue("@status", vModel.CmdParameters[1]);
@@ -411,7 +411,8 @@ namespace ZalviRo.wms.Data.Model
             break;
 
             case 2100: //修改订单详单欠货状态，库存不足
-                _strSql += "  update t_wmsOutDetail set state= @stateLack ,description= @desc  where orderNo =@orderNo and skuId =@skuId";
+                _strSql = "  update t_wmsOutDetail set state= @stateLack ,description= @desc  where orderNo =@orderNo and skuId =@skuId";
+                sqlCmd.CommandText = _strSql;
                 sqlCmd.Parameters.AddWithValue("@orderNo", vModel.CmdParameters[0]);
                 sqlCmd.Parameters.AddWithValue("@skuId", vModel.CmdParameters[1]);
                 sqlCmd.Parameters.AddWithValue("@desc", vModel.CmdParameters[2]);

@@ -1478,7 +1478,6 @@ CREATE TABLE t_wmsOutRequest (
     pickStartAtHour int NULL,
     fandian decimal(18,2) NULL,
     operater int NULL,
-    status int NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     createtime datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1

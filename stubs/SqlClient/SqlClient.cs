@@ -124,9 +124,13 @@ namespace System.Data.SqlClient
 
         public override int ExecuteNonQuery()
         {
+            long before = Schema.TotalChanges(_conn.Inner);
             int n = Run(c => c.ExecuteNonQuery());
             if (Regex.IsMatch(CommandText, @"\b(CREATE|DROP|ALTER)\b", RegexOptions.IgnoreCase)) Schema.Forget(_conn.Inner);
-            return n;
+            var view = Regex.Match(CommandText, @"\bCREATE\s+VIEW\s+(?:\[?dbo\]?\s*\.\s*)?[\[""]?(\w+)", RegexOptions.IgnoreCase);
+            if (view.Success) Schema.UpdatableView(_conn.Inner, view.Groups[1].Value);
+            // SQLite counts no row of an UPDATE through a view (its trigger writes them); SQL Server counts them
+            return Math.Max(n, (int)(Schema.TotalChanges(_conn.Inner) - before));
         }
         public override object ExecuteScalar()
         {
@@ -167,6 +171,47 @@ namespace System.Data.SqlClient
             while (r.Read()) if (Regex.IsMatch(r.GetString(1), "DATE|TIME", RegexOptions.IgnoreCase)) set.Add(r.GetString(0));
             return set;
         });
+        internal static long TotalChanges(SqliteConnection c)
+        {
+            using var cmd = c.CreateCommand(); cmd.CommandText = "SELECT total_changes()";
+            return (long)cmd.ExecuteScalar();
+        }
+        /// <summary>SQL Server updates the tables under a view through the view; SQLite updates no view. After
+        /// CREATE VIEW an INSTEAD OF UPDATE trigger writes the view's plain columns back to each table whose
+        /// key the view shows, on the row of that key.</summary>
+        internal static void UpdatableView(SqliteConnection c, string view)
+        {
+            var cols = new List<(string Col, string Table, string Base)>();
+            using (var cmd = c.CreateCommand())
+            {
+                cmd.CommandText = $"SELECT * FROM [{view}] LIMIT 0";
+                using var r = cmd.ExecuteReader();
+                foreach (DataRow row in r.GetSchemaTable().Rows)
+                    if (row["BaseTableName"] is string t && t.Length > 0 && row["BaseColumnName"] is string b && b.Length > 0)
+                        cols.Add(((string)row["ColumnName"], t, b));
+            }
+            var body = new System.Text.StringBuilder();
+            foreach (var table in cols.GroupBy(x => x.Table, StringComparer.OrdinalIgnoreCase))
+            {
+                string pk;
+                using (var cmd = c.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT name FROM pragma_table_info($t) WHERE pk = 1"; cmd.Parameters.AddWithValue("$t", table.Key);
+                    pk = cmd.ExecuteScalar() as string;
+                }
+                var key = table.FirstOrDefault(x => x.Base.Equals(pk, StringComparison.OrdinalIgnoreCase));
+                var sets = table.Where(x => !x.Base.Equals(pk, StringComparison.OrdinalIgnoreCase))
+                    .GroupBy(x => x.Base, StringComparer.OrdinalIgnoreCase).Select(x => $"[{x.Key}] = NEW.[{x.First().Col}]").ToList();
+                if (pk == null || key.Col == null || sets.Count == 0) continue;
+                body.Append($"UPDATE [{table.Key}] SET {string.Join(", ", sets)} WHERE [{pk}] = OLD.[{key.Col}]; ");
+            }
+            if (body.Length == 0) return;
+            using (var cmd = c.CreateCommand())
+            {
+                cmd.CommandText = $"CREATE TRIGGER [{view}__update] INSTEAD OF UPDATE ON [{view}] BEGIN {body}END";
+                cmd.ExecuteNonQuery();
+            }
+        }
         /// <summary>Full declared type ("DECIMAL(18,2)"): SqliteDataReader strips the "(p,s)" part.</summary>
         internal static string Decl(SqliteConnection c, string table, string column, string fallback)
         {
