@@ -28,7 +28,8 @@ namespace ZalviRo.wms.Data.Model
        {
            this.cmdParameters[0] = type;
            WaveRule wr = new WaveRule(id);
-           if (wr.ID > 0)
+           // the constructor keeps the id it is given: only a rule that was read has a createtime
+           if (wr.ID > 0 && wr.createtime != String.Empty)
            {
                CustOper(200);
                wr.interval = interVal;

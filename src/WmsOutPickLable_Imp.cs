@@ -137,7 +137,7 @@ namespace ZalviRo.wms.Data.Model
 
 
                     sql2 =
-                    " [pickOrderNo],[dpsOrder]  ,[color]  ,[recordId]  ,[count]  ,[locationId]  ,[elabId] ,[port] ,[elabAddress],[state]  ,[pickCount] ,[description]  ,[partion]  ,[operater]  ,[dr] ,[createtime]  ,[lastmodified],[plate],[partion]";
+                    " [pickOrderNo],[dpsOrder]  ,[color]  ,[recordId]  ,[count]  ,[locationId]  ,[elabId] ,[port] ,[elabAddress],[state]  ,[pickCount] ,[description]  ,[operater]  ,[dr] ,[createtime]  ,[lastmodified],[plate],[partion]";
 
                     _strSql = string.Format(" insert into t_wmsOutPickLable ({0}) ", sql2) +
                        string.Format(" select {0} from t_wmsOutPickLable_tmp where partion=@partion and state = @state ;", sql2) +
@@ -163,14 +163,14 @@ namespace ZalviRo.wms.Data.Model
                     break;
                 case 711://标签灯强制结束 (未播的)
                     sql3 =
-                       " [pickOrderNo],[dpsOrder]  ,[color]  ,[recordId]  ,[count]  ,[locationId]  ,[elabId] ,[port] ,[elabAddress],[state]  ,[pickCount] ,[description],[partion]  ,[operater]  ,[dr] ,[createtime]  ,[lastmodified],[plate],[partion]";
+                       " [pickOrderNo],[dpsOrder]  ,[color]  ,[recordId]  ,[count]  ,[locationId]  ,[elabId] ,[port] ,[elabAddress],[state]  ,[pickCount] ,[description]  ,[operater]  ,[dr] ,[createtime]  ,[lastmodified],[plate],[partion]";
 
                     _strSql = " update [t_wmsOutPickLable_tmp] set state = @state ,description ='强制结束' where partion=@partion and state =" + (int)标签播过情况.未播 +
                               string.Format("; insert into t_wmsOutPickLable ({0})  select {1} from t_wmsOutPickLable_tmp where partion=@partion ", sql3, sql3) +
                               string.Format("; delete from t_wmsOutPickLable_tmp where partion=@partion ");
 
-                    sqlCmd.Parameters.AddWithValue("@partion", obj.CmdParameters[0]);
-                    sqlCmd.Parameters.AddWithValue("@state", obj.CmdParameters[1]);
+                    sqlCmd.Parameters.AddWithValue("@partion", obj.CmdParameters[1]);
+                    sqlCmd.Parameters.AddWithValue("@state", obj.CmdParameters[0]);
                     sqlCmd.CommandText = _strSql;
                     break;
                 case 712:

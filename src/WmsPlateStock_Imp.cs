@@ -19,8 +19,8 @@ namespace ZalviRo.wms.Data.Model
                     this._strSql = "SELECT * FROM t_wmsPlateStock WHERE PLATEID = @PLATEID AND SKUID =@SKUID";
                     sqlCmd.CommandText = this._strSql;
 
-                    sqlCmd.Parameters.AddWithValue("@PLATEID", o_Obj.CmdParameters[0]);
-                    sqlCmd.Parameters.AddWithValue("@SKUID", o_Obj.CmdParameters[1]);
+                    sqlCmd.Parameters.AddWithValue("@PLATEID", o_Obj.CmdParameters[1]);
+                    sqlCmd.Parameters.AddWithValue("@SKUID", o_Obj.CmdParameters[0]);
                     break;
                 case 99:
                     this._strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM t_wmsPlateStock  WHERE DR = 1 " + o_Obj.CmdParameters[0].ToString();

@@ -49,7 +49,7 @@ namespace ZalviRo.wms.Data.Model
                 case 300://动态获得板子数据
                     _strSql = @"SELECT   distinct waveOrder   ,desk  FROM  t_wmsOutPickDetail_tmp a"; //获得波次和分拣台 根据 拣货单
                     _strSql += ";";
-                    _strSql += @"SELECT distinct waveOrder ,color as desk  FROM  t_wmsOutPickLable_tmp "; //获得波次和分拣台 根据 批量拣货单
+                    _strSql += @"SELECT distinct dpsOrder as waveOrder ,color as desk  FROM  t_wmsOutPickLable_tmp "; //获得波次和分拣台 根据 批量拣货单
                     _strSql += ";";
                     _strSql += @"SELECT   distinct waveOrder   ,desk  FROM  t_wmsOutPickDetail_tmp  a where not exists (select 1 from t_wmsPlate where a.waveOrder = waveOrder );";
 

@@ -187,7 +187,7 @@ namespace ZalviRo.wms.Data.Model
 			tmpStr+=(tmpObj._transNo==null)?"":"TRANSNO,";
 			tmpStr+="PARTION,";
 			tmpStr+=(tmpObj._locationId==null)?"":"LOCATIONID,";
-			tmpStr+="LOAD,";
+			tmpStr+="[LOAD],";
 			tmpStr+="VOLUME,";
 			tmpStr+="LENGTH,";
 			tmpStr+="WIDTH,";
@@ -264,7 +264,7 @@ namespace ZalviRo.wms.Data.Model
 			}
 			if(tmpObj._load!=tmpObj._Oload)
 			{
-				strset+="LOAD  = @LOAD,";
+				strset+="[LOAD]  = @LOAD,";
 			}
 			if(tmpObj._volume!=tmpObj._Ovolume)
 			{

@@ -320,13 +320,13 @@ namespace ZalviRo.wms.Data.Model
                     break;
                 case 500: //for sql run test
                     {
-                        _strSql = "SELECT top 11 FROM t_wmsOutPickLable_tmp ";
+                        _strSql = "SELECT top 11 * FROM t_wmsOutPickLable_tmp ";
                         sqlCmd.CommandText = _strSql;
                     }
                     break;
                 case 550:
                     {//清空波次
-                        _strSql = "SELECT top 11 FROM t_wmsOutPickRequest where state= @state ";
+                        _strSql = "SELECT top 11 * FROM t_wmsOutPickRequest where state= @state ";
                         sqlCmd.CommandText = _strSql;
                         sqlCmd.Parameters.AddWithValue("@state", ZalviRo.Utils.enumOutStockRequestStatus.复核中);
                     }

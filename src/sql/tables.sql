@@ -1248,6 +1248,9 @@ CREATE TABLE t_wmsOutPickDetail (
 )
 GO
 
+-- Filled by INSERT ... SELECT a.desk, ..., a.seedsLabelId, b.* FROM t_wmsOutPickRequest a JOIN
+-- t_wmsOutPickDetail b (no column list): after the identity, its columns follow that order,
+-- pickDetailId taking b.ID.
 CREATE TABLE t_wmsOutPickDetail_tmp (
     ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     desk int NULL,
@@ -1256,6 +1259,7 @@ CREATE TABLE t_wmsOutPickDetail_tmp (
     seedsPickNo nvarchar(50) NULL,
     seedsPort int NULL,
     seedsLabelId int NULL,
+    pickDetailId int NULL,
     pickOrderNo nvarchar(50) NULL,
     customerId nvarchar(50) NULL,
     customerName nvarchar(200) NULL,
@@ -1266,6 +1270,7 @@ CREATE TABLE t_wmsOutPickDetail_tmp (
     batch nvarchar(50) NULL,
     lackCount decimal(18,2) NULL,
     count decimal(18,2) NULL,
+    locationId nvarchar(50) NULL,
     bulkCount decimal(18,2) NULL,
     batch1Count decimal(18,2) NULL,
     batch2Count decimal(18,2) NULL,
@@ -1346,7 +1351,6 @@ CREATE TABLE t_wmsOutPickLable_tmp (
     minOperateUnit nvarchar(50) NULL,
     minOperateCount decimal(18,2) NULL,
     operater int NULL,
-    waveOrder nvarchar(50) NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     createtime datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1
