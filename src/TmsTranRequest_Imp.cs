@@ -57,7 +57,7 @@ internal class TmsTranRequest_Imp : TmsTranRequest_base_Imp
                 }
             case 110:
                 {
-                    _strSql += " SELECT * from v_stockOutRequestPick where pickOrderNo=@pickOrderNo";
+                    _strSql = " SELECT * from v_stockOutRequestPick where pickOrderNo=@pickOrderNo";
                     sqlCmd.Parameters.AddWithValue("@pickOrderNo", tmpObj.CmdParameters[0]);
                     sqlCmd.CommandText = _strSql;
                     break;
@@ -99,7 +99,7 @@ internal class TmsTranRequest_Imp : TmsTranRequest_base_Imp
                               + "  ,[电话] "
                               + "  ,[司机]"
                               + "  ,isnull([三方],'') as 三方" 
-                              + "  FROM [v_tmsTranRequest4Wince] a WHERE state=0  and exists ( select 1 from t_tmsstock where transNo = a.transNo)";
+                              + "  FROM [v_tmsTranRequest4Wince] a WHERE state=0  and exists ( select 1 from t_tmsstock s join t_tmsTranRequestDetail d on d.pickOrderNo = s.pickOrderNo where d.transNo = a.transNo)";
                     sqlCmd.CommandText = _strSql;
                     break;
                 }

@@ -290,7 +290,7 @@ namespace ZalviRo.wms.Data.Model
 
         public DataTable getTaskInfo(string taskNo)
         {
-            cmdParameters[0] = flowNo;
+            cmdParameters[0] = taskNo;
             return this.CustQuery(800).Tables[0];
         }
 
