@@ -41,7 +41,7 @@ namespace ZalviRo.wms.Data.Model
                     _strSql = "SELECT * FROM t_ProjectApproveList PA " +
                               "INNER JOIN T_EMPLOYEE EMP ON PA.PA_EMP = EMP.ID " +
                               "  INNER JOIN T_DEPARTMENT DEPT ON DEPT.ID = PA.PA_DEPT " +
-                              " WHERE pa_id = @ID AND PA.DR=1 ORDER BY PA.CREATE_TIME ";
+                              " WHERE pa_emp = @ID AND PA.DR=1 ORDER BY PA.CREATE_TIME ";
 
                     sqlCmd.CommandText = _strSql;
 

@@ -15,7 +15,7 @@ namespace ZalviRo.wms.Data.Model
                 case 100:
                     this._strSql = "SELECT  * FROM t_ProjectDetail WHERE pd_project=@ID";
                     sqlCmd.CommandText = this._strSql;
-                    sqlCmd.Parameters.AddWithValue("@ID", tmpModelobj._pd_project);
+                    sqlCmd.Parameters.AddWithValue("@ID", tmpModelobj.CmdParameters[0]);
                     break;
                 case 200:
                     this._strSql = "SELECT  * FROM t_Filesmgr WHERE File_ProjectDetail=@ID and dr=1";

@@ -79,13 +79,13 @@ namespace ZalviRo.wms.Data.Model
                     // The period label concatenates pd_month with a text suffix, which works only
                     // if pd_month is a character column; the same expression must appear in GROUP
                     // BY.
-                    _strSql = @"SELECT  em.em_name , em.id,dep_name ,de_title, Pd_month +'月' pd_period,id, sum(pj_score) total_score FROM t_Project pj INNER JOIN t_ProjectDetail pd ON pj.pk_t_project = pd.pd_project  INNER JOIN t_Employee em ON pj.pj_master = em.id INNER JOIN t_department dept   ON PJ.PJ_DEPT= dept.id INNER JOIN T_DEPTEMP DE ON DEPT.id = DE.DE_DEPT AND DE.DE_EMPLOYEE = PJ.PJ_MASTER  WHERE   pd.pd_year =@year  and pd.pd_month=@month and pj.dr=1 AND DE.DR=1 AND DEPT.DR=1  group by  em.em_name , em.id,dep_name ,de_title, Pd_month + '月' ,id ORDER BY DEPT.DEP_NAME,EM.EM_NAME ";
+                    _strSql = @"SELECT  em.em_name , em.id,dep_name ,de_title, Pd_month +'月' pd_period,em.id, sum(pj_score) total_score FROM t_Project pj INNER JOIN t_ProjectDetail pd ON pj.pk_t_project = pd.pd_project  INNER JOIN t_Employee em ON pj.pj_master = em.id INNER JOIN t_department dept   ON PJ.PJ_DEPT= dept.id INNER JOIN T_DEPTEMP DE ON DEPT.id = DE.DE_DEPT AND DE.DE_EMPLOYEE = PJ.PJ_MASTER  WHERE   pd.pd_year =@year  and pd.pd_month=@month and pj.dr=1 AND DE.DR=1 AND DEPT.DR=1  group by  em.em_name , em.id,dep_name ,de_title, Pd_month + '月' ,em.id ORDER BY DEPT.DEP_NAME,EM.EM_NAME ";
                     sqlCmd.CommandText = _strSql;
                     sqlCmd.Parameters.AddWithValue("@year", model.CmdParameters[0]);
                     sqlCmd.Parameters.AddWithValue("@month", model.CmdParameters[1]);
                     break;
                 case Project.CUST_OPERATION_QUERYSCORERANKYEAR:
-                    _strSql = @"SELECT  em.em_name , em.id,dep_name ,de_title, pd_year +'年' pd_period,  id, sum(pj_score) total_score FROM t_Project pj INNER JOIN t_ProjectDetail pd ON pj.pk_t_project = pd.pd_project  INNER JOIN t_Employee em ON pj.pj_master = em.id INNER JOIN t_department dept ON PJ.PJ_DEPT = dept.id INNER JOIN T_DEPTEMP DE ON DEPT.id = DE.DE_DEPT AND DE.DE_EMPLOYEE = PJ.PJ_MASTER   WHERE     pd.pd_year =@year  and pj.dr=1 AND DE.DR=1 AND DEPT.DR=1  group by  em.em_name , em.id,dep_name ,de_title, pd_year +'年', id ORDER BY DEPT.DEP_NAME,EM.EM_NAME";
+                    _strSql = @"SELECT  em.em_name , em.id,dep_name ,de_title, pd_year +'年' pd_period,  em.id, sum(pj_score) total_score FROM t_Project pj INNER JOIN t_ProjectDetail pd ON pj.pk_t_project = pd.pd_project  INNER JOIN t_Employee em ON pj.pj_master = em.id INNER JOIN t_department dept ON PJ.PJ_DEPT = dept.id INNER JOIN T_DEPTEMP DE ON DEPT.id = DE.DE_DEPT AND DE.DE_EMPLOYEE = PJ.PJ_MASTER   WHERE     pd.pd_year =@year  and pj.dr=1 AND DE.DR=1 AND DEPT.DR=1  group by  em.em_name , em.id,dep_name ,de_title, pd_year +'年', em.id ORDER BY DEPT.DEP_NAME,EM.EM_NAME";
                     sqlCmd.CommandText = _strSql;
                     sqlCmd.Parameters.AddWithValue("@year", model.CmdParameters[0]);
                     break;

@@ -76,6 +76,14 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.CommandText = this._strSql;
                     sqlCmd.Parameters.AddWithValue("@ROLE", tmpModelobj.CmdParameters[0]);
                     break;
+                case 700:
+                    //根据ROLEID 获取其权限菜单项
+                    this._strSql = "SELECT AU.* FROM T_ROLEAUTHORITY RA "
+                           + " INNER JOIN T_AUTHORITY AU ON AU.ID = RA.RA_AUTHORITY"
+                           + "  WHERE RA.RA_ROLE = @ROLE AND RA.DR=1 AND AU.DR=1 ORDER BY  AU.AUTH_ORDER ";
+                    sqlCmd.CommandText = this._strSql;
+                    sqlCmd.Parameters.AddWithValue("@ROLE", tmpModelobj.CmdParameters[0]);
+                    break;
                 case 800:
                     //获取系统可以分配给角色的菜单项
                     this._strSql = " SELECT * FROM T_AUTHORITY WHERE AUTH_PUBLIC=1  AND DR=1 ";
@@ -83,7 +91,7 @@ namespace ZalviRo.wms.Data.Model
                     break;
                 case 900:
                     //获取仓位不涉及存货信息的可分配给角色的菜单项
-                    this._strSql = " SELECT * FROM T_AUTHORITY WHERE AUTH_PUBLIC=1 AND auth_publicinformation=0 AND DR=1 ";
+                    this._strSql = " SELECT * FROM T_AUTHORITY WHERE AUTH_PUBLIC=1 AND auth_publicInfomation=0 AND DR=1 ";
                     sqlCmd.CommandText = this._strSql;
                     break;
                 case 1000:

@@ -180,7 +180,7 @@ namespace ZalviRo.wms.Data.Model
             switch (_cust_op_flag)
             {
                 case (int)DBOP.Custom1:
-                    _strSql = "SELECT * FROM t_Role WHERE NAME = @NAME";
+                    _strSql = "SELECT * FROM t_Role WHERE ROLE_NAME = @NAME";
                     sqlCmd.CommandText = _strSql;
                     sqlCmd.Parameters.AddWithValue("@NAME", tmpObj._role_name);
                     break;

@@ -8,6 +8,10 @@ namespace ZalviRo.wms.Data.Model
     [Serializable]
     public  class Setup:BaseModel
     {  
+        protected override void getImp()
+        {
+            model_imp = new Setup_Imp();
+        }
         
             #region 数据库初始化设置
         public void initializingProjects()

@@ -79,7 +79,7 @@ CREATE TABLE t_Employee (
     em_account nvarchar(50) NULL,
     em_passwd nvarchar(50) NULL,
     em_profile nvarchar(500) NULL,
-    token nvarchar(50) NULL,
+    token nvarchar(100) NULL,
     operater int NULL,
     em_isOnline bit NULL,
     lastmodified datetime NULL DEFAULT getdate(),
@@ -659,7 +659,6 @@ CREATE TABLE t_Role (
     role_name nvarchar(200) NULL,
     role_desc nvarchar(500) NULL,
     operater int NULL,
-    name nvarchar(50) NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     create_time datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1
