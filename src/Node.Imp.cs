@@ -79,7 +79,7 @@ namespace ZalviRo.wms.Data.Model  {
 						
 				break;
 				case 200:
-				_strSql = "SELECT COUNT(*) FROM T_NODE WHERE DR =1 AND GOODSNAME = @NAME";
+				_strSql = "SELECT COUNT(*) FROM T_NODE WHERE DR =1 AND NAME = @NAME";
 						
 				sqlCmd.CommandText=_strSql;						
 				sqlCmd.Parameters.AddWithValue("@NAME",modelObj.CmdParameters[0]);

@@ -18,6 +18,7 @@ namespace ZalviRo.wms.Data.Model
             {
                 if (this._partion == 0 && ID > 0)
                 {
+                    cmdParameters[0] = locationId;
                     DataTable dt = CustQuery(10).Tables[0];
                     if (dt.Rows.Count > 0)
                     {

@@ -66,8 +66,8 @@ namespace ZalviRo.wms.Data.Model
                 case 301://获取货位
                     _strSql = "  SELECT TOP (@cnt) LOC.* FROM t_wmsLocation LOC WHERE LOC.STATE = 0 AND  LOC.WHTYPE =@WHTYPE   ";
                     sqlCmd.CommandText = _strSql;
-                    sqlCmd.Parameters.AddWithValue("@cnt", tmpObj.CmdParameters[1]);
-                    sqlCmd.Parameters.AddWithValue("@WHTYPE", tmpObj.CmdParameters[0]);
+                    sqlCmd.Parameters.AddWithValue("@cnt", tmpObj.CmdParameters[0]);
+                    sqlCmd.Parameters.AddWithValue("@WHTYPE", tmpObj.CmdParameters[1]);
                     sqlCmd.CommandText = _strSql;
                     break;
                 case 400://清除空库存

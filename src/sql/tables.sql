@@ -556,7 +556,6 @@ CREATE TABLE t_node (
     flag int NULL,
     isSystem bit NULL,
     operater int NULL,
-    goodsName nvarchar(200) NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     createtime datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1
