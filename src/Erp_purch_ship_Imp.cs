@@ -32,7 +32,7 @@ namespace ZalviRo.wms.Data.Model
 
                     break;
                 case 100:
-                    _strSql = "SELECT * FROM t_erp_purch_ship WHERE PUR_ORDER = @PUR_ORDER";
+                    _strSql = "SELECT * FROM t_erp_purch_ship WHERE ID IN (SELECT shipId FROM t_erp_purch_receive_pre WHERE PUR_ORDER = @PUR_ORDER)";
                     sqlCmd.CommandText = _strSql;
                     sqlCmd.Parameters.AddWithValue("@PUR_ORDER", tmpObj.CmdParameters[0]);
 

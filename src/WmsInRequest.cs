@@ -139,7 +139,7 @@ namespace ZalviRo.wms.Data.Model
             cmdParameters[0] = orderNo;
             cmdParameters[1] = detailId;
             cmdParameters[2] = operater;
-            return CustOper(900) == 1;
+            return CustOper(900) > 0;
         }
 
 

@@ -278,7 +278,6 @@ CREATE TABLE t_erp_purch_ship (
     company nvarchar(200) NULL,
     remark nvarchar(500) NULL,
     operater int NULL,
-    pur_order nvarchar(50) NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     createtime datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1

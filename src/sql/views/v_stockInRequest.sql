@@ -1,0 +1,7 @@
+-- Inbound requests with their lines (handheld lookup by order number).
+CREATE VIEW v_stockInRequest AS
+SELECT r.orderNo, r.state, r.orderTypeName, r.orderDate, r.vender, d.ID, d.goodsId, d.goodsName, d.batch, d.productDate, d.validDate,
+    d.validCount, d.countIn, d.state AS detailState
+FROM t_wmsInRequest r
+JOIN t_wmsInRequestDetail d ON d.orderNo = r.orderNo
+GO

@@ -1,0 +1,99 @@
+using System;
+using System.Data;
+using System.Linq;
+using Xunit;
+using ZalviRo.Utils;
+using ZalviRo.wms.Data.Model;
+
+namespace ZalviRo.Wms.Data.Tests
+{
+    /// <summary>Purchase orders as the ERP side stores them: a vendor, an order and its lines.</summary>
+    static class Purchases
+    {
+        public static void Vendor(string id, string pinyin) =>
+            new Erp_bussinessDoc { businessId = id, businessCode = pinyin, businessName = id + " Pharma", contact = "Li", phone = "0571" }.Add();
+
+        // an order of vendor with one line per goods (batch B-<goods>, count 10, 20, 30...); returns the line IDs
+        public static int[] Order(string orderNo, string vendor, bool canInstore = true, params string[] goods)
+        {
+            new Erp_purch { pur_order = orderNo, vender = vendor, venderName = vendor + " Pharma", order_typeName = "purchase",
+                wms_state = 10, canValid = true, canInstore = canInstore, entid = "OWN1" }.Add();
+            return goods.Select((g, i) => new Erp_purch_d { pur_order = orderNo, pur_order_sn = i + 1, goods_id = g, batch = "B-" + g,
+                count = 10 * (i + 1), storeType = 1, productDate = "2025-01-01", validDate = "2027-01-01" }.Add()).ToArray();
+        }
+
+        // one pre-arrival row (no pre-arrival number yet) per line
+        public static void Arrive(string orderNo, int[] lines, decimal count) =>
+            Array.ForEach(lines, id => new Erp_purch_receive_pre { pur_order = orderNo, purch_d_id = id, arriveCount = count }.Add());
+
+        public static int[] Ids(DataTable t, string column = "ID") =>
+            t.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[column])).OrderBy(i => i).ToArray();
+    }
+
+    /// <summary>J12: ERP purchase receiving, from the order to pre-arrival, receipt, validation and put-away counts.</summary>
+    public class J12PurchaseTests : IClassFixture<Database>
+    {
+        [Fact]
+        public void Purchase_order_is_pre_arrived_shipped_received_validated_and_shelved()
+        {
+            Purchases.Vendor("V01", "hxyy");
+            int[] lines = Purchases.Order("PO1", "V01", true, "G1", "G2", "G3");
+            new GoodsBarCode { goodsId = "G1", barcode = "6901" }.Add();
+            var purch = new Erp_purch("PO1");
+            Assert.Equal("V01", purch.vender);
+            Assert.Equal(3, purch.queryPurchDetail("PO1").Rows.Count);
+
+            // pre-arrival of two lines, posted under one pre-arrival number and shipment
+            Purchases.Arrive("PO1", lines.Take(2).ToArray(), 8);
+            var pre = new Erp_purch_receive_pre();
+            pre.getNewDetailByOrderDetailId(lines[0]);
+            Assert.Equal(8m, pre.arriveCount);
+            Assert.Equal(2, purch.getReceivePreSumByVender("V01").Rows.Count);
+            Assert.Equal(new[] { lines[2] }, Purchases.Ids(purch.queryPurchDetail("PO1")));
+            int shipId = new Erp_purch_ship { shipOrder = "S1", driverName = "Wang" }.Add();
+            Assert.True(pre.postPreIn("V01", "PRE1", shipId));
+            Assert.False(pre.postPreIn("V01", "PRE2", shipId));
+            Assert.Equal(shipId, new Erp_purch_receive_pre("PRE1", lines[1]).shipId);
+            Assert.Equal("S1", new Erp_purch_ship().queryByPurOrder("PO1").Rows[0]["shipOrder"]);
+            Assert.Equal(lines.Take(2), Purchases.Ids(pre.getPreInDetailWindows("PRE1")));
+            Assert.Equal(2, pre.getPreInDetailWince("PRE1").Rows.Count);
+            Assert.Equal(2, pre.getDetailByOrder("PRE1").Rows.Count);
+            DataSet vendors = pre.getPreInVendDetailsWindows("hx", 0);
+            Assert.Equal("PRE1", vendors.Tables[0].Rows[0]["preInOrderNo"]);
+            Assert.Equal(2, vendors.Tables[1].Rows.Count);
+
+            // receipt: counts add up per line; an unknown pre-arrival number changes nothing
+            Assert.Equal(1, pre.receive("PRE1", lines[0], 5, 7));
+            Assert.Equal(1, pre.receive("PRE1", lines[0], 3, 7));
+            Assert.Equal(0, pre.receive("PRE9", lines[0], 3, 7));
+            Assert.Equal(8m, new Erp_purch_receive_pre("PRE1", lines[0]).receiveCount);
+            Assert.Equal("G1", pre.getReceiveDetailByBarcode("PRE1", "6901").Rows[0]["goods_id"]);
+            DataTable sums = purch.getReceivePreSumByVenderNotValided("V01");
+            Assert.Equal(8m, Convert.ToDecimal(sums.Rows.Cast<DataRow>().Single()["newCount4Valid"]));
+            Assert.Equal(2, purch.getReceivePreSumByPreNo("PRE1").Rows.Count);
+            new Erp_purch_receive_log { preInOrder = "PRE1", pur_order = "PO1", purch_d_id = lines[0], shipId = shipId, receiveCount = 8 }.Add();
+            var ship = new Erp_purch_ship();
+            Assert.Equal("G1", ship.getShipReceiveDetail("S1").Rows[0]["goods_id"]);
+            Assert.Single(ship.getShipReceiveDetail(shipId).Rows);
+            Assert.Single(ship.getShipDetail("S1").Rows);
+            Assert.Equal("PRE1", ship.QueryPages("", 1, 10).Tables[0].Rows[0]["preInOrderNo"]);
+            Assert.Single(purch.getReceiveRecs("", 1, 10).Tables[0].Rows);
+
+            // validation of the received line, then order state and put-away count
+            int validId = new Erp_receiveValidDetail { receive_order = "PO1", purch_d_id = lines[0], preInOrder = "PRE1", flowNo = "F1",
+                goods_id = "G1", batch = "B-G1", valid_count = 8, validResult = 1, wms_state = 1 }.Add();
+            Assert.Single(new Erp_receiveValidDetail().getDetailByFlowNo("PRE1", "F1").Rows);
+            Assert.Equal("G1", new Erp_receiveValidDetail().getRequestValidInDetail(validId).Rows[0]["goods_id"]);
+            Assert.Single(purch.queryValidationLog("", 1, 10).Tables[0].Rows);
+            Assert.Single(purch.getValidedInDetail("PO1", 1).Rows);
+            Assert.Equal(3, purch.get4ValidDetail("PO1").Rows.Count);
+            Assert.Single(purch.queryValidation("", 1, 10).Tables[0].Rows);
+            Assert.True(purch.updateStockStatus("PO1", (enumInStockOrderStatus)20, (enumReceiveStockDetailStatus)2, 7));
+            Assert.Equal(20, new Erp_purch("PO1").wms_state);
+            Assert.Equal(3, purch.queryPurchDetailByVender("V01", 2).Rows.Count);
+            Assert.Equal(1, pre.upShelfCount("PRE1", lines[0], 8, 7));
+            DataTable history = purch.getReceiveHistory("PO1");
+            Assert.Equal(8m, Convert.ToDecimal(history.Select("ID = " + lines[0])[0]["onShelfCount"]));
+        }
+    }
+}
