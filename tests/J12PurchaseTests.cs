@@ -87,13 +87,58 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Single(purch.queryValidationLog("", 1, 10).Tables[0].Rows);
             Assert.Single(purch.getValidedInDetail("PO1", 1).Rows);
             Assert.Equal(3, purch.get4ValidDetail("PO1").Rows.Count);
-            Assert.Single(purch.queryValidation("", 1, 10).Tables[0].Rows);
+            Assert.Single(purch.queryValidation("pur_order = 'PO1'", 1, 10).Tables[0].Rows);
             Assert.True(purch.updateStockStatus("PO1", (enumInStockOrderStatus)20, (enumReceiveStockDetailStatus)2, 7));
             Assert.Equal(20, new Erp_purch("PO1").wms_state);
             Assert.Equal(3, purch.queryPurchDetailByVender("V01", 2).Rows.Count);
             Assert.Equal(1, pre.upShelfCount("PRE1", lines[0], 8, 7));
             DataTable history = purch.getReceiveHistory("PO1");
             Assert.Equal(8m, Convert.ToDecimal(history.Select("ID = " + lines[0])[0]["onShelfCount"]));
+        }
+
+        [Fact]
+        public void Orders_and_lines_are_found_by_vendor_pinyin_order_type_and_state()
+        {
+            Purchases.Vendor("V03", "kdyy");
+            Purchases.Vendor("V04", "rmyy");
+            int[] lines = Purchases.Order("PO3", "V03", true, "G1", "G2");
+            int[] other = Purchases.Order("PO4", "V04", true, "G3");
+            new Erp_purch { pur_order = "RT1", vender = "V04", venderName = "V04 Pharma", orderType = 1, wms_state = 10 }.Add();
+            int rtLine = new Erp_purch_d { pur_order = "RT1", goods_id = "G3", count = 2, wms_state = 2 }.Add();
+            var purch = new Erp_purch();
+
+            DataSet page = new Erp_purch().queryReceiveNos("vender in ('V03','V04')", 2, 3);
+            Assert.Equal(new[] { "PO4", "PO3" }, page.Tables[0].Rows.Cast<DataRow>().Select(r => r["pur_order"]));
+            Assert.Equal(3, Convert.ToInt32(page.Tables[1].Rows[0][0]));
+            Assert.Equal("V03", purch.getRequestByVenderPinyin("kd", (enumInStockOrderStatus)10, 0).Rows.Cast<DataRow>().Single()["vender"]);
+            Assert.Empty(purch.getRequestByVenderPinyin("kd", (enumInStockOrderStatus)20, 0).Rows);
+            Assert.Empty(purch.getRequestByVenderPinyin("kd", (enumInStockOrderStatus)10, 1).Rows);
+            Assert.Equal("V04", purch.getRequestByVenderPinyin("rm", (enumInStockOrderStatus)10, 1).Rows[0]["vender"]);
+
+            // line state filters only when a state above 0 is given
+            Assert.Equal(new[] { other[0], rtLine }, Purchases.Ids(purch.queryPurchDetailByVender("V04")));
+            Assert.Equal(new[] { rtLine }, Purchases.Ids(purch.queryPurchDetailByVender("V04", 2)));
+            Assert.Empty(purch.queryPurchDetail("PO3", 2).Rows);
+            Assert.Equal(lines, Purchases.Ids(purch.getOrderDetail("PO3")));
+            Assert.Equal(lines, Purchases.Ids(new Erp_purch_d().queryByNo("PO3").Tables[0]));
+            Assert.Equal(lines, Purchases.Ids(new Erp_purch_d().Query(" and pur_order = 'PO3'").Tables[0]));
+            Assert.Equal(new[] { other[0], rtLine }, Purchases.Ids(purch.getRequestDetailByVender("V04 Ph", 0)));
+            Assert.Equal(2, new Erp_purch().queryReceivesByVender("vender = 'V04'", 1, 10).Tables[0].Rows.Count);
+
+            // posting a pre-arrival takes only the given vendor's unposted rows; return lines are found through their order
+            Purchases.Arrive("PO3", lines, 1);
+            Purchases.Arrive("RT1", new[] { rtLine }, 2);
+            var pre = new Erp_purch_receive_pre();
+            Assert.True(pre.postPreIn("V04", "PRE4", 0));
+            Assert.Equal(2, purch.getReceivePreSumByVender("V03").Rows.Count);
+            DataSet returns = pre.getPreInVendDetailsWindows("rm", 1);
+            Assert.Equal("PRE4", returns.Tables[0].Rows.Cast<DataRow>().Single()["preInOrderNo"]);
+            Assert.Equal(new[] { rtLine }, Purchases.Ids(returns.Tables[1]));
+
+            // an approved order is dated a day back, with its lines
+            new Erp_purch("PO3").updateCreatetime();
+            Assert.True(DateTime.Parse(new Erp_purch("PO3").createtime) < DateTime.Now.AddHours(-23));
+            Assert.True(DateTime.Parse(new Erp_purch_d(lines[1]).createtime) < DateTime.Now.AddHours(-23));
         }
     }
 }
