@@ -110,7 +110,7 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.CommandText = _strSql;
                     break;
                 case 610:
-                    _strSql = " update  t_wmsOutPickDetail_tmp set bulkPickState = @bulkPickState where  exists(select 1 from t_wmsOutPickLable_tmp where dpsOrder = t_wmsOutPickDetail_tmp.waveOrder  and orderdetailId = t_wmsOutPickDetail_tmp.id and state =@pickState and color =@color and  elabId =@elabId and elabAddress=@elabAddress)";
+                    _strSql = " update  t_wmsOutPickDetail_tmp set bulkPickState = @bulkPickState where  exists(select 1 from t_wmsOutPickLable_tmp where dpsOrder = t_wmsOutPickDetail_tmp.waveOrder  and orderdetailId = t_wmsOutPickDetail_tmp.pickDetailId and state =@pickState and color =@color and  elabId =@elabId and elabAddress=@elabAddress)";
                     sqlCmd.Parameters.AddWithValue("@bulkPickState", (int)分区状态.已分泼完);
                     sqlCmd.Parameters.AddWithValue("@pickState", (int)标签播过情况.已播);
                     sqlCmd.Parameters.AddWithValue("@color", obj.CmdParameters[0]);

@@ -59,25 +59,24 @@ namespace ZalviRo.Wms.Data.Tests
         const int Desk = 4, Part = 1;
 
         // The pick orders of a wave, seeded at the desk (seeding label = order's place), their bulk details copied
-        // for validation, and a lit label (elabId) per copied detail.
+        // for validation, and a lit label (elabId) per bulk detail.
         static void Wave(string wave, string seeds, params (string order, string goods, decimal bulk, int elab)[] lines)
         {
             int seedsLabel = 0;
             foreach (var g in lines.GroupBy(l => l.order))
             {
                 new WmsOutPickRequest { pickOrderNo = g.Key, waveOrder = wave, desk = Desk, seedsPickNo = seeds, seedsPort = 1, seedsLabelId = ++seedsLabel, bulkPickState = 2, state = 4 }.Add();
+                new WmsOutPickDetail { pickOrderNo = g.Key, goodsId = "G-BATCH", count = 6 }.Add();   // no bulk part: not copied
                 foreach (var l in g)
                     new WmsOutPickDetail { pickOrderNo = g.Key, goodsId = l.goods, batch = "B1", count = l.bulk + 1, bulkCount = l.bulk, locationId = "L-" + l.goods }.Add();
-                new WmsOutPickDetail { pickOrderNo = g.Key, goodsId = "G-BATCH", count = 6 }.Add();   // no bulk part: not copied
                 Assert.Equal(g.Count(), new WmsOutPickRequest().saveTempData4Validation(wave, g.Key));
             }
             foreach (var l in lines)
             {
                 DataRow tmp = new WmsOutPickRequest().getValidationDetail(l.order).Rows.Cast<DataRow>().Single(r => r["goodsId"].ToString() == l.goods);
-                int rec = new WmsStockRecord { orderNo = l.order, goodsId = l.goods, locationId = "L-" + l.goods, count = l.bulk }.Add();
                 new WmsOutPickLable_tmp
                 {
-                    pickOrderNo = l.order, dpsOrder = wave, color = Desk, orderDetailId = Convert.ToInt32(tmp["ID"]), recordId = rec, count = l.bulk,
+                    pickOrderNo = l.order, dpsOrder = wave, color = Desk, orderDetailId = Convert.ToInt32(tmp["pickDetailId"]), count = l.bulk,
                     locationId = "L-" + l.goods, elabId = l.elab, elabAddress = 1, port = 1, partion = Part, plate = "1001"
                 }.Add();
             }
@@ -101,7 +100,7 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(6m, Convert.ToDecimal(lable.getPartionRequests(Part).Rows[0]["数量"]));
             Assert.Equal(3, lable.getPlateTaskPickList("1001", Part).Rows.Count);
             DataTable plateTasks = lable.getPlatePickTaskList4wince("1001", Part);
-            Assert.Equal("阿莫西林", plateTasks.Rows.Cast<DataRow>().First(r => r["货位"].ToString() == "L-G1")["货品"]);
+            Assert.Equal(new[] { "", "阿莫西林", "阿莫西林" }, plateTasks.Rows.Cast<DataRow>().Select(r => r["货品"].ToString()).OrderBy(x => x, StringComparer.Ordinal));
             Assert.Equal(3, req.getPartionBulkDetailInCurrentWave().Rows.Count);
             Assert.Equal(3, lable.getPartsPickList(new[] { Part }, enumPickState.拣货任务未授权).Rows.Count);
             Assert.False(req.canNewWave());

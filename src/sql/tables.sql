@@ -1245,9 +1245,6 @@ CREATE TABLE t_wmsOutPickDetail (
 )
 GO
 
--- Filled by INSERT ... SELECT a.desk, ..., a.seedsLabelId, b.* FROM t_wmsOutPickRequest a JOIN
--- t_wmsOutPickDetail b (no column list): after the identity, its columns follow that order,
--- pickDetailId taking b.ID.
 CREATE TABLE t_wmsOutPickDetail_tmp (
     ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     desk int NULL,

@@ -405,24 +405,6 @@ namespace System.Data.SqlClient
                 + $"INSERT INTO __sequences (name, value, increment) VALUES ('{name}', {start - inc}, {inc})");
         }
 
-        // ---------------- INSERT without a column list ----------------
-        /// <summary>INSERT [INTO] t SELECT|VALUES with no column list: SQL Server fills every column but the
-        /// identity, SQLite every column. columnsBesidesIdentity gives t's other columns, or null when t has no identity.</summary>
-        public static string InsertColumnLists(string sql, Func<string, string[]> columnsBesidesIdentity)
-        {
-            var t = Lex(sql);
-            for (int i = t.Count - 1; i >= 0; i--)
-            {
-                if (!t[i].Is("insert")) continue;
-                int n = Next(t, i); if (At(t, n, "into")) n = Next(t, n);
-                int after = Next(t, n);
-                if (n >= t.Count || !t[n].IsName || !(At(t, after, "select") || At(t, after, "values"))) continue;
-                var cols = columnsBesidesIdentity(t[n].Name);
-                if (cols != null) t.InsertRange(after, Lex("(" + string.Join(", ", cols.Select(c => "[" + c + "]")) + ") "));
-            }
-            return Join(t);
-        }
-
         // ---------------- parameters bound to date columns ----------------
         /// <summary>The @names of the (rewritten) text that are compared with, set into or inserted into a column named in dateColumns.</summary>
         public static HashSet<string> DateParameters(string sql, HashSet<string> dateColumns)

@@ -1,7 +1,7 @@
 CREATE VIEW v_stockOutPartionBulkInCurrentWave AS
-SELECT l.ID, l.pickOrderNo, l.dpsOrder, l.color, l.orderDetailId, l.recordId, l.count, l.locationId, l.elabId, l.port, l.elabAddress,
-    l.state, l.pickCount, l.partion, l.plate, r.goodsId, g.goodsName AS goodsname
-FROM t_wmsOutPickLable_tmp l
-LEFT JOIN t_wmsStockRecord r ON r.ID = l.recordId
-LEFT JOIN T_ERPGOODS g ON g.goodsId = r.goodsId
+SELECT t.ID, t.pickOrderNo, t.dpsOrder, t.color, t.orderDetailId, t.recordId, t.count, t.locationId, t.elabId, t.state, t.partion, t.plate,
+    d.goodsId, d.batch, g.goodsName
+FROM t_wmsOutPickLable_tmp t
+LEFT JOIN t_wmsOutPickDetail d ON d.ID = t.orderDetailId
+LEFT JOIN t_erpGoods g ON g.goodsId = d.goodsId
 GO
