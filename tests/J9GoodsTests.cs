@@ -68,6 +68,25 @@ namespace ZalviRo.Wms.Data.Tests
             DataRow rep = goods.getRepLst().Rows.Cast<DataRow>().Single();
             Assert.Equal(("G8", "B1", 9m), ((string)rep["goodsId"], (string)rep["batch"], Convert.ToDecimal(rep["count"])));
         }
+        [Fact]
+        public void Goods_stock_figures_are_summed_by_location_volume_type()
+        {
+            new WmsGoods { goodsId = "K1" }.Add();
+            new Wmslocation { locationId = "K-BULK", volType = 0, whType = 1 }.Add();
+            new Wmslocation { locationId = "K-BOX", volType = 1, whType = 1 }.Add();
+            new Wmslocation { locationId = "K-OTHER", volType = 0, whType = 0 }.Add();
+            new WmsStock { goodsId = "K1", skuId = 1, batch = "B1", locationId = "K-BULK", count = 10, countOut = 2, countIn = 3, countOuting = 1, productDate = "2024-01-01" }.Add();
+            new WmsStock { goodsId = "K1", skuId = 1, batch = "B1", locationId = "K-BOX", count = 20, productDate = "2024-01-01" }.Add();
+            new WmsStock { goodsId = "K1", skuId = 2, batch = "B2", locationId = "K-BULK", count = 5, productDate = "2024-02-01" }.Add();
+            new WmsStock { goodsId = "K1", skuId = 2, batch = "B2", locationId = "K-OTHER", count = 7 }.Add();
+
+            var all = new WmsGoods("K1", 0, "");
+            Assert.Equal((33m, 13m, 20m, 12m), (all.stockSumCount, all.stockBulkCount, all.stockBatch1Count, all.stockBulkAvCount));
+            Assert.Equal((3m, 3m, 1m, 3), (all.stockSumCountIn, all.stockBulkCountIn, all.stockBulkCountOuting, all.stocks.Count));
+            Assert.Equal(5m, new WmsGoods("K1", 2, "").stockSumCount);
+            Assert.Equal(28m, new WmsGoods("K1", 0, "B1").stockSumCount);
+            Assert.Empty(new WmsGoods("K1", 0, "B9").stocks);
+        }
     }
 
     /// <summary>J9: the ERP goods import, on a database of its own (it imports every ERP goods row).</summary>
