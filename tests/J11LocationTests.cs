@@ -26,7 +26,7 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(7, new Wmslocation(near.ID).partion);
             Assert.Equal(7, Convert.ToInt32(near.getLocations("A01.01.01.11").Rows[0]["partion"]));
             Assert.Equal(0, new Wmslocation("Z99").ID);
-            Assert.Equal(new[] { true, false, false }, new[] { "A01.01.01.11", "A01.01.01.12", "A01.01.01.13" }.Select(near.isFree));
+            Assert.Equal(new[] { true, false, false, false }, new[] { "A01.01.01.11", "A01.01.01.12", "A01.01.01.13", "A01.01.01.14" }.Select(near.isFree));
 
             // nothing free above A01.01.01.11 until the empty stock row of A01.01.01.13 is released
             var free = near.getFreeLocation(near, enumWhType.CENTER, 3);
