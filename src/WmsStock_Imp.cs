@@ -99,7 +99,7 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.Parameters.AddWithValue("@whType", _ObjModel.CmdParameters[5]);
                     break;
                 case OperatioCmd.cust_fetch_inStock_MultiBoxNum:  //库存查询小整散
-                    string strSqlForGoodsCount = @"SELECT V.*,LOC.COUNT - LOC.COUNTLOCK - LOC.COUNTOUT AS AVAILABLECOUNT ,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM t_wmslocation LOC INNER JOIN V_WMSGOODS V  ON LOC.GOODSID = V.GOODSID WHERE 1=1  AND LOC.WHTYPE =@WHTYPE  AND V.GOODSNAME LIKE @GOODSNAME ";
+                    string strSqlForGoodsCount = @"SELECT V.*,LOC.COUNT - LOC.COUNTLOCK - LOC.COUNTOUT AS AVAILABLECOUNT ,ROW_NUMBER() OVER (ORDER BY LOC.ID DESC) as sortNo  FROM v_stockGoods LOC INNER JOIN V_WMSGOODS V  ON LOC.GOODSID = V.GOODSID WHERE 1=1  AND LOC.WHTYPE =@WHTYPE  AND V.GOODSNAME LIKE @GOODSNAME ";
                     _strSql = @" SELECT * FROM (" + strSqlForGoodsCount + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END";
                      _strSql += ";SELECT COUNT(*) FROM (" + strSqlForGoodsCount + ") AS COUNTTB";//获得记录总数
                     sqlCmd.CommandText = _strSql;
@@ -204,7 +204,7 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.CommandText = _strSql;
                     sqlCmd.Parameters.AddWithValue("@SKUCODE", _ObjModel.CmdParameters[0]);
                     sqlCmd.Parameters.AddWithValue("@VOLTYPE", _ObjModel.CmdParameters[1]);
-                    sqlCmd.Parameters.AddWithValue("@WHTYPE", _ObjModel.CmdParameters[3]);
+                    sqlCmd.Parameters.AddWithValue("@WHTYPE", _ObjModel.CmdParameters[2]);
                     break;
                 case OperatioCmd.cust_fetch_details_by_locId:
                     _strSql = " SELECT * FROM v_stockGoods where locationid =@locId";

@@ -1041,10 +1041,6 @@ CREATE TABLE t_wmsLocation (
     z decimal(18,2) NULL,
     storeType int NULL,
     operater int NULL,
-    goodsId nvarchar(50) NULL,
-    count decimal(18,2) NULL,
-    countLock decimal(18,2) NULL,
-    countOut decimal(18,2) NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     createtime datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1
