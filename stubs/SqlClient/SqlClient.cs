@@ -69,6 +69,7 @@ namespace System.Data.SqlClient
             // the rewrite depends on the text and on which parameters hold text: cached on both
             var textParams = _params.Cast<SqlParameter>().Where(p => p.Value is string).Select(p => "@" + p.ParameterName.TrimStart('@').ToLowerInvariant()).ToList();
             string text = Rewrites.GetOrAdd(CommandText + "\0" + string.Join(",", textParams), _ => TSqlRewriter.Rewrite(CommandText, n => textParams.Contains("@" + n.TrimStart('@').ToLowerInvariant())));
+            if (text.Contains("update", StringComparison.OrdinalIgnoreCase)) text = Schema.UpdateViews(_conn.Inner, text);
             var c = _conn.Inner.CreateCommand();
             c.CommandText = text;
             c.CommandTimeout = CommandTimeout;
@@ -148,15 +149,34 @@ namespace System.Data.SqlClient
         private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, HashSet<string>> Dates = new();
         private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, Dictionary<string, string>> Decls = new();
         private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, HashSet<string>> Params = new();
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> ViewUpdates = new();
         internal static void Forget(SqliteConnection c)
         {
             Dates.TryRemove(c.DataSource, out _);
+            foreach (var k in ViewUpdates.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) ViewUpdates.TryRemove(k, out _);
             foreach (var k in Decls.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) Decls.TryRemove(k, out _);
             foreach (var k in Params.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) Params.TryRemove(k, out _);
         }
         /// <summary>The @names of the (rewritten) text bound to date columns, cached per text.</summary>
         internal static HashSet<string> DateParameters(SqliteConnection c, string text) =>
             Params.GetOrAdd(c.DataSource + "|" + text, _ => TSqlRewriter.DateParameters(text, DateColumns(c)));
+        /// <summary>The (rewritten) text with its UPDATEs of views turned into UPDATEs of their tables, cached per text.</summary>
+        internal static string UpdateViews(SqliteConnection c, string text) => ViewUpdates.GetOrAdd(c.DataSource + "|" + text, _ =>
+            TSqlRewriter.UpdateViews(text,
+                view =>
+                {
+                    using var cmd = c.CreateCommand();
+                    cmd.CommandText = "SELECT sql FROM sqlite_master WHERE type = 'view' AND name = $n COLLATE NOCASE"; cmd.Parameters.AddWithValue("$n", view);
+                    return cmd.ExecuteScalar() as string;
+                },
+                (view, column) =>
+                {
+                    using var cmd = c.CreateCommand();
+                    cmd.CommandText = "SELECT \"" + column.Replace("\"", "\"\"") + "\" FROM \"" + view.Replace("\"", "\"\"") + "\" LIMIT 0";
+                    using var r = cmd.ExecuteReader();
+                    var row = r.GetSchemaTable().Rows[0];
+                    return (row["BaseTableName"] as string, row["BaseColumnName"] as string);
+                }));
         /// <summary>Names of the columns declared as dates in any table or view of the database.</summary>
         internal static HashSet<string> DateColumns(SqliteConnection c) => Dates.GetOrAdd(c.DataSource, _ =>
         {

@@ -341,6 +341,55 @@ namespace System.Data.SqlClient
             return Lex(sb.ToString());
         }
 
+        // ---------------- UPDATE through a view ----------------
+        static readonly HashSet<string> NotAlias = new(StringComparer.OrdinalIgnoreCase) { "on", "where", "join", "inner", "left", "right", "full", "cross", "outer", "group", "order", "union", "having" };
+
+        /// <summary>SQL Server writes "UPDATE view SET col = .. WHERE .." to the one table the set columns
+        /// come from; SQLite views are read-only. Such a statement (of the rewritten text) becomes
+        /// "UPDATE table SET basecol = .. WHERE rowid IN (SELECT __rid FROM (view's select with the
+        /// table's rowid as __rid) AS view WHERE ..)". viewSql gives the CREATE VIEW text of a view (null
+        /// for a table), origin the base table and column of a view column.</summary>
+        public static string UpdateViews(string sql, Func<string, string> viewSql, Func<string, string, (string Table, string Column)> origin)
+        {
+            var stmts = SplitTop(Lex(sql), ";"); bool changed = false;
+            for (int k = 0; k < stmts.Count; k++)
+            {
+                var s = stmts[k];
+                int f = Next(s, -1), tgt = Next(s, f), set = Next(s, tgt);
+                if (!At(s, f, "update") || tgt >= s.Count || !s[tgt].IsName || !At(s, set, "set")) continue;
+                string view = s[tgt].Name, body = viewSql(view);
+                if (body == null) continue;
+                int d = 0, where = s.Count;
+                for (int j = set + 1; j < s.Count && where == s.Count; j++)
+                {
+                    if (s[j].Is("(")) d++; else if (s[j].Is(")")) d--;
+                    else if (d == 0 && s[j].Is("where")) where = j;
+                }
+                string table = null; var sets = new List<string>();
+                foreach (var a in SplitTop(s.GetRange(set + 1, where - set - 1), ","))
+                {
+                    int eq = a.FindIndex(x => x.Is("="));
+                    var col = a.Take(eq).LastOrDefault(x => x.IsName);
+                    var (tb, bc) = col == null ? (null, null) : origin(view, col.Name);
+                    if (tb == null || (table != null && !tb.Equals(table, StringComparison.OrdinalIgnoreCase))) { table = null; break; }
+                    table = tb; sets.Add(bc + " " + Join(a.Skip(eq)));
+                }
+                if (table == null) continue;
+                var v = Lex(body);
+                int sel = v.FindIndex(x => x.Is("select")), at = -1;
+                for (int j = sel; j < v.Count && at < 0; j++)
+                    if (v[j].IsName && v[j].Name.Equals(table, StringComparison.OrdinalIgnoreCase) && Prev(v, j) >= 0 && (v[Prev(v, j)].Is("from") || v[Prev(v, j)].Is("join") || v[Prev(v, j)].Is(","))) at = j;
+                if (sel < 0 || at < 0) continue;
+                int al = Next(v, at); if (At(v, al, "as")) al = Next(v, al);
+                string alias = al < v.Count && v[al].IsName && !NotAlias.Contains(v[al].Text) ? v[al].Text : table;
+                string select = "SELECT " + alias + ".rowid AS __rid," + Join(v.Skip(sel + 1));
+                string cond = where < s.Count ? Join(s.Skip(where)) : "";
+                stmts[k] = Lex(Join(s.Take(f)) + "UPDATE " + table + " SET " + string.Join(",", sets) + " WHERE rowid IN (SELECT __rid FROM (" + select + ") AS " + view + " " + cond + ")");
+                changed = true;
+            }
+            return changed ? string.Join(";", stmts.Select(Join)) : sql;
+        }
+
         // ---------------- DDL of src/sql ----------------
         static readonly HashSet<string> TextTypes = new(StringComparer.OrdinalIgnoreCase) { "nvarchar", "varchar", "nchar", "char", "ntext", "text" };
 
