@@ -52,6 +52,7 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Empty(stock.queryBySku("SKU9").Rows);
             Assert.Equal(2, stock.querySameGoodsLocations("G1", 0, "B1").Rows.Count);
             Assert.Empty(stock.querySameGoodsLocations("G1", 0, "B9").Rows);
+            Assert.Equal(2, stock.querySameGoodsLocations("G1").Rows.Count);
             Assert.Equal(new[] { "C0", "C1" }, StockData.Column(stock.getStockLocation("A-03"), "batch"));
             Assert.Equal(2, stock.getStockObjs("A-03").Count);
             Assert.Equal(new[] { "A-02" }, StockData.Column(stock.getWmsStockDetails(1, "volType=1"), "locationId"));
@@ -138,6 +139,23 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(new[] { "OUT1" }, StockData.Column(stock.getLocationDownList4Up(8), "orderNo"));
             Assert.Equal(3, stock.getLocationDownList4Up(0).Rows.Count);
             Assert.Equal(new[] { "A-01", "A-02" }, StockData.Column(new WmsInRequest().getRequestInStockDetail("IN1").Tables[0], "locationId"));
+            Assert.Empty(new WmsStockRecord().QueryByName("IN1").Tables[0].Rows);
+            Assert.Empty(new WmsStockPre().QueryByName("IN1").Tables[0].Rows);
+        }
+
+        [Fact]
+        public void Out_counts_are_written_until_nothing_is_left_and_then_the_row_is_deleted()
+        {
+            new Wmslocation { locationId = "C-01", volType = 3 }.Add();
+            new WmsStock { skuId = 4, goodsId = "G4", locationId = "C-01", count = 10, countOut = 4 }.Add();
+            var stock = new WmsStock("C-01", 4);
+            stock.countOut = 10;
+            stock.countOuting = 2;
+            Assert.Equal(1, stock.updateCountOut());
+            Assert.Equal((10m, 2m), (new WmsStock("C-01", 4).countOut, new WmsStock("C-01", 4).countOuting));
+            stock.countOuting = 0;
+            Assert.Equal(1, stock.updateCountOut());
+            Assert.Equal(0, new WmsStock("C-01", 4).ID);
         }
     }
 }
