@@ -1,4 +1,0 @@
-CREATE VIEW v_location AS
-SELECT l.*, l.part AS partion
-FROM t_wmsLocation l
-GO
