@@ -79,7 +79,7 @@ CREATE TABLE t_Employee (
     em_account nvarchar(50) NULL,
     em_passwd nvarchar(50) NULL,
     em_profile nvarchar(500) NULL,
-    token nvarchar(50) NULL,
+    token nvarchar(100) NULL,
     operater int NULL,
     em_isOnline bit NULL,
     lastmodified datetime NULL DEFAULT getdate(),
@@ -278,7 +278,6 @@ CREATE TABLE t_erp_purch_ship (
     company nvarchar(200) NULL,
     remark nvarchar(500) NULL,
     operater int NULL,
-    pur_order nvarchar(50) NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     createtime datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1
@@ -556,7 +555,6 @@ CREATE TABLE t_node (
     flag int NULL,
     isSystem bit NULL,
     operater int NULL,
-    goodsName nvarchar(200) NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     createtime datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1
@@ -659,7 +657,6 @@ CREATE TABLE t_Role (
     role_name nvarchar(200) NULL,
     role_desc nvarchar(500) NULL,
     operater int NULL,
-    name nvarchar(50) NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     create_time datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1
