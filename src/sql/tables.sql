@@ -79,7 +79,7 @@ CREATE TABLE t_Employee (
     em_account nvarchar(50) NULL,
     em_passwd nvarchar(50) NULL,
     em_profile nvarchar(500) NULL,
-    token nvarchar(50) NULL,
+    token nvarchar(100) NULL,
     operater int NULL,
     em_isOnline bit NULL,
     lastmodified datetime NULL DEFAULT getdate(),
@@ -278,7 +278,6 @@ CREATE TABLE t_erp_purch_ship (
     company nvarchar(200) NULL,
     remark nvarchar(500) NULL,
     operater int NULL,
-    pur_order nvarchar(50) NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     createtime datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1
@@ -556,7 +555,6 @@ CREATE TABLE t_node (
     flag int NULL,
     isSystem bit NULL,
     operater int NULL,
-    goodsName nvarchar(200) NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     createtime datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1
@@ -659,7 +657,6 @@ CREATE TABLE t_Role (
     role_name nvarchar(200) NULL,
     role_desc nvarchar(500) NULL,
     operater int NULL,
-    name nvarchar(50) NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     create_time datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1
@@ -1041,10 +1038,6 @@ CREATE TABLE t_wmsLocation (
     z decimal(18,2) NULL,
     storeType int NULL,
     operater int NULL,
-    goodsId nvarchar(50) NULL,
-    count decimal(18,2) NULL,
-    countLock decimal(18,2) NULL,
-    countOut decimal(18,2) NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     createtime datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1
@@ -1256,6 +1249,7 @@ CREATE TABLE t_wmsOutPickDetail_tmp (
     seedsPickNo nvarchar(50) NULL,
     seedsPort int NULL,
     seedsLabelId int NULL,
+    pickDetailId int NULL,
     pickOrderNo nvarchar(50) NULL,
     customerId nvarchar(50) NULL,
     customerName nvarchar(200) NULL,
@@ -1266,6 +1260,7 @@ CREATE TABLE t_wmsOutPickDetail_tmp (
     batch nvarchar(50) NULL,
     lackCount decimal(18,2) NULL,
     count decimal(18,2) NULL,
+    locationId nvarchar(50) NULL,
     bulkCount decimal(18,2) NULL,
     batch1Count decimal(18,2) NULL,
     batch2Count decimal(18,2) NULL,
@@ -1346,7 +1341,6 @@ CREATE TABLE t_wmsOutPickLable_tmp (
     minOperateUnit nvarchar(50) NULL,
     minOperateCount decimal(18,2) NULL,
     operater int NULL,
-    waveOrder nvarchar(50) NULL,
     lastmodified datetime NULL DEFAULT getdate(),
     createtime datetime NOT NULL DEFAULT getdate(),
     dr bit NOT NULL DEFAULT 1

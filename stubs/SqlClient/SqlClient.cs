@@ -69,6 +69,8 @@ namespace System.Data.SqlClient
             // the rewrite depends on the text and on which parameters hold text: cached on both
             var textParams = _params.Cast<SqlParameter>().Where(p => p.Value is string).Select(p => "@" + p.ParameterName.TrimStart('@').ToLowerInvariant()).ToList();
             string text = Rewrites.GetOrAdd(CommandText + "\0" + string.Join(",", textParams), _ => TSqlRewriter.Rewrite(CommandText, n => textParams.Contains("@" + n.TrimStart('@').ToLowerInvariant())));
+            text = Schema.SkipIdentity(_conn.Inner, text);
+            if (text.Contains("update", StringComparison.OrdinalIgnoreCase)) text = Schema.UpdateViews(_conn.Inner, text);
             var c = _conn.Inner.CreateCommand();
             c.CommandText = text;
             c.CommandTimeout = CommandTimeout;
@@ -124,13 +126,9 @@ namespace System.Data.SqlClient
 
         public override int ExecuteNonQuery()
         {
-            long before = Schema.TotalChanges(_conn.Inner);
             int n = Run(c => c.ExecuteNonQuery());
             if (Regex.IsMatch(CommandText, @"\b(CREATE|DROP|ALTER)\b", RegexOptions.IgnoreCase)) Schema.Forget(_conn.Inner);
-            var view = Regex.Match(CommandText, @"\bCREATE\s+VIEW\s+(?:\[?dbo\]?\s*\.\s*)?[\[""]?(\w+)", RegexOptions.IgnoreCase);
-            if (view.Success) Schema.UpdatableView(_conn.Inner, view.Groups[1].Value);
-            // SQLite counts no row of an UPDATE through a view (its trigger writes them); SQL Server counts them
-            return Math.Max(n, (int)(Schema.TotalChanges(_conn.Inner) - before));
+            return n;
         }
         public override object ExecuteScalar()
         {
@@ -152,15 +150,50 @@ namespace System.Data.SqlClient
         private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, HashSet<string>> Dates = new();
         private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, Dictionary<string, string>> Decls = new();
         private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, HashSet<string>> Params = new();
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> ViewUpdates = new();
         internal static void Forget(SqliteConnection c)
         {
             Dates.TryRemove(c.DataSource, out _);
+            foreach (var k in ViewUpdates.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) ViewUpdates.TryRemove(k, out _);
             foreach (var k in Decls.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) Decls.TryRemove(k, out _);
             foreach (var k in Params.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) Params.TryRemove(k, out _);
+            foreach (var k in Inserts.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) Inserts.TryRemove(k, out _);
         }
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> Inserts = new();
+        /// <summary>INSERT INTO t SELECT/VALUES without a column list: SQL Server supplies the values to the
+        /// columns other than the identity one, SQLite to every column. The list of the others is added.</summary>
+        internal static string SkipIdentity(SqliteConnection c, string text) =>
+            text.IndexOf("insert", StringComparison.OrdinalIgnoreCase) < 0 ? text : Inserts.GetOrAdd(c.DataSource + "|" + text, _ =>
+                Regex.Replace(text, @"\b(insert\s+into\s+)\[?(\w+)\]?(?=\s+(select|values)\b)", m =>
+                {
+                    using var cmd = c.CreateCommand();
+                    cmd.CommandText = "SELECT p.name, p.pk, m.sql LIKE '%AUTOINCREMENT%' FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table' AND m.name = $t COLLATE NOCASE ORDER BY p.cid";
+                    cmd.Parameters.AddWithValue("$t", m.Groups[2].Value);
+                    var cols = new List<string>(); bool identity = false;
+                    using (var r = cmd.ExecuteReader())
+                        while (r.Read()) { if (r.GetInt64(1) == 1 && r.GetInt64(2) == 1) identity = true; else cols.Add("[" + r.GetString(0) + "]"); }
+                    return identity ? m.Value + " (" + string.Join(", ", cols) + ")" : m.Value;
+                }, RegexOptions.IgnoreCase));
         /// <summary>The @names of the (rewritten) text bound to date columns, cached per text.</summary>
         internal static HashSet<string> DateParameters(SqliteConnection c, string text) =>
             Params.GetOrAdd(c.DataSource + "|" + text, _ => TSqlRewriter.DateParameters(text, DateColumns(c)));
+        /// <summary>The (rewritten) text with its UPDATEs of views turned into UPDATEs of their tables, cached per text.</summary>
+        internal static string UpdateViews(SqliteConnection c, string text) => ViewUpdates.GetOrAdd(c.DataSource + "|" + text, _ =>
+            TSqlRewriter.UpdateViews(text,
+                view =>
+                {
+                    using var cmd = c.CreateCommand();
+                    cmd.CommandText = "SELECT sql FROM sqlite_master WHERE type = 'view' AND name = $n COLLATE NOCASE"; cmd.Parameters.AddWithValue("$n", view);
+                    return cmd.ExecuteScalar() as string;
+                },
+                (view, column) =>
+                {
+                    using var cmd = c.CreateCommand();
+                    cmd.CommandText = "SELECT \"" + column.Replace("\"", "\"\"") + "\" FROM \"" + view.Replace("\"", "\"\"") + "\" LIMIT 0";
+                    using var r = cmd.ExecuteReader();
+                    var row = r.GetSchemaTable().Rows[0];
+                    return (row["BaseTableName"] as string, row["BaseColumnName"] as string);
+                }));
         /// <summary>Names of the columns declared as dates in any table or view of the database.</summary>
         internal static HashSet<string> DateColumns(SqliteConnection c) => Dates.GetOrAdd(c.DataSource, _ =>
         {
@@ -171,47 +204,6 @@ namespace System.Data.SqlClient
             while (r.Read()) if (Regex.IsMatch(r.GetString(1), "DATE|TIME", RegexOptions.IgnoreCase)) set.Add(r.GetString(0));
             return set;
         });
-        internal static long TotalChanges(SqliteConnection c)
-        {
-            using var cmd = c.CreateCommand(); cmd.CommandText = "SELECT total_changes()";
-            return (long)cmd.ExecuteScalar();
-        }
-        /// <summary>SQL Server updates the tables under a view through the view; SQLite updates no view. After
-        /// CREATE VIEW an INSTEAD OF UPDATE trigger writes the view's plain columns back to each table whose
-        /// key the view shows, on the row of that key.</summary>
-        internal static void UpdatableView(SqliteConnection c, string view)
-        {
-            var cols = new List<(string Col, string Table, string Base)>();
-            using (var cmd = c.CreateCommand())
-            {
-                cmd.CommandText = $"SELECT * FROM [{view}] LIMIT 0";
-                using var r = cmd.ExecuteReader();
-                foreach (DataRow row in r.GetSchemaTable().Rows)
-                    if (row["BaseTableName"] is string t && t.Length > 0 && row["BaseColumnName"] is string b && b.Length > 0)
-                        cols.Add(((string)row["ColumnName"], t, b));
-            }
-            var body = new System.Text.StringBuilder();
-            foreach (var table in cols.GroupBy(x => x.Table, StringComparer.OrdinalIgnoreCase))
-            {
-                string pk;
-                using (var cmd = c.CreateCommand())
-                {
-                    cmd.CommandText = "SELECT name FROM pragma_table_info($t) WHERE pk = 1"; cmd.Parameters.AddWithValue("$t", table.Key);
-                    pk = cmd.ExecuteScalar() as string;
-                }
-                var key = table.FirstOrDefault(x => x.Base.Equals(pk, StringComparison.OrdinalIgnoreCase));
-                var sets = table.Where(x => !x.Base.Equals(pk, StringComparison.OrdinalIgnoreCase))
-                    .GroupBy(x => x.Base, StringComparer.OrdinalIgnoreCase).Select(x => $"[{x.Key}] = NEW.[{x.First().Col}]").ToList();
-                if (pk == null || key.Col == null || sets.Count == 0) continue;
-                body.Append($"UPDATE [{table.Key}] SET {string.Join(", ", sets)} WHERE [{pk}] = OLD.[{key.Col}]; ");
-            }
-            if (body.Length == 0) return;
-            using (var cmd = c.CreateCommand())
-            {
-                cmd.CommandText = $"CREATE TRIGGER [{view}__update] INSTEAD OF UPDATE ON [{view}] BEGIN {body}END";
-                cmd.ExecuteNonQuery();
-            }
-        }
         /// <summary>Full declared type ("DECIMAL(18,2)"): SqliteDataReader strips the "(p,s)" part.</summary>
         internal static string Decl(SqliteConnection c, string table, string column, string fallback)
         {

@@ -1,7 +1,9 @@
--- Stock per location with its available count (count less what is out and what is going out) and the location's
--- warehouse type, volume type and state. Minimal form for the out requests (issue 10 owns this view).
 CREATE VIEW v_stockGoods AS
-SELECT s.*, s.count - isnull(s.countOut, 0) - isnull(s.countOuting, 0) AS avCount, l.whType, l.volType, l.state AS locState
+SELECT s.ID, s.skuId, s.skuCode, s.goodsId, s.batch, l.locationId, s.plateId, s.productDate, s.validDate, s.validationTerm,
+    s.count, s.countLock, s.countOut, s.countIn, s.countOuting, s.preLockOut, s.count - s.countOut - s.countOuting AS avCount,
+    s.state, s.maintainDate, s.description, s.operater, s.lastmodified, s.createtime, s.dr,
+    l.state AS locState, l.whType, l.volType, l.part, e.goodsName, e.spec, e.barCode AS barcode
 FROM t_wmsStock s
-JOIN t_wmsLocation l ON l.locationId = s.locationId
+INNER JOIN t_wmsLocation l ON l.locationId = s.locationId
+LEFT JOIN T_ERPGOODS e ON e.goodsId = s.goodsId
 GO
