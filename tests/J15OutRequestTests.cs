@@ -169,4 +169,101 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.DoesNotContain(new WmsOutDetail().Query().Tables[0].Rows.Cast<DataRow>(), r => r["orderNo"].ToString() == "T4");
         }
     }
+
+    /// <summary>J15: ERP sales not yet synced, lines without a sku, and synced details per customer and per order.</summary>
+    public class J15NewOrderTests : IClassFixture<Database>
+    {
+        [Fact]
+        public void Erp_orders_not_yet_synced_are_listed_and_synced_details_grouped_per_customer()
+        {
+            J15.Sale("K1", "C2", ("G1", 11, 2), ("G2", 0, 1));
+            J15.Sale("K2", "C1", ("G1", 11, 4));
+            var req = new WmsOutRequest();
+            Assert.Equal(new[] { "K2", "K1" }, req.getNewOrders().Rows.Cast<DataRow>().Select(r => r["orderNo"].ToString()));
+
+            req.prepareSaleInTmpData();
+            DataRow noSku = Assert.Single(req.getAvErpDetailNoSkuId().Rows.Cast<DataRow>());
+            Assert.Equal(("K1", "G2"), (noSku["orderNo"], noSku["goodsId"]));
+            req.syncOutRequest();
+            Assert.Empty(req.getNewOrders().Rows);
+            Assert.Equal(new[] { "sales C1", "sales C2" }, req.getSalesMen().Rows.Cast<DataRow>().Select(r => r["salesperson"].ToString()).OrderBy(s => s));
+
+            DataTable byCust = req.getNewRequestPickDetails().Tables[0];
+            Assert.Equal(3, byCust.Rows.Count);
+            Assert.Equal(4m, Convert.ToDecimal(J15.Row(byCust, "customerId", "C1")["count"]));
+            DataTable k1 = new WmsOutRequest("K1").getOutDetailForPick();
+            Assert.Equal(2, k1.Rows.Count);
+            Assert.All(k1.Rows.Cast<DataRow>(), r => Assert.Equal("C2", r["customerId"]));
+            Assert.Empty(req.getErroredPickDetails().Tables[0].Rows);
+        }
+    }
+
+    /// <summary>J15: the shortage lists, by sku first, then by batch, then by goods; the stock count of a detail.</summary>
+    public class J15OverStockTests : IClassFixture<Database>
+    {
+        [Fact]
+        public void Over_stock_falls_back_from_sku_to_batch_to_goods()
+        {
+            J15.Stock("L5", "G5", 51, 5);
+            var req = new WmsOutRequest();
+            Assert.Empty(req.getOverStock().Rows);
+
+            new WmsOutRequest { orderNo = "R1" }.Add();
+            new WmsOutDetail { orderNo = "R1", goodsId = "G5", skuId = 51, batch = "B2", count = 3 }.Add();
+            DataRow batch = Assert.Single(req.getOverStock().Rows.Cast<DataRow>());
+            Assert.Equal(("B2", 3m), (batch["batch"], Convert.ToDecimal(batch["lackCount"])));
+            Assert.Empty(req.getStockLack4Out().Rows);
+
+            new WmsOutDetail { orderNo = "R1", goodsId = "G5", skuId = 51, batch = "B1", count = 4 }.Add();
+            DataRow sku = Assert.Single(req.getOverStock().Rows.Cast<DataRow>());
+            Assert.Equal((51, 2m), (Convert.ToInt32(sku["skuId"]), Convert.ToDecimal(sku["lackCount"])));
+
+            Assert.Equal(5m, new WmsOutDetail { goodsId = "G5", batch = "B1" }.getGoodsStockCnt());
+            Assert.Equal(0m, new WmsOutDetail { goodsId = "G5", batch = "B1" }.getGoodsStockCnt((enumWhLocVol)1));
+            Assert.Equal(0m, new WmsOutDetail { goodsId = "G5", batch = "B2" }.getGoodsStockCnt());
+        }
+    }
+
+    /// <summary>J15: kanban figures, out logs by order and by pick order, stock lacks, ERP sale updates.</summary>
+    public class J15ReportTests : IClassFixture<Database>
+    {
+        [Fact]
+        public void Kanban_logs_and_stock_lacks_are_read_back()
+        {
+            J15.Sale("K1", "C1", ("G1", 11, 2), ("G2", 12, 1));
+            J15.Sale("K2", "C2", ("G1", 11, 4));
+            var erp = new Erp_sale("K1");
+            Assert.Equal(2 + 1, erp.updateWhType("K1", 2, enumOutStockRequestStatus.cSowing));
+            Assert.Equal(2, Convert.ToInt32(Assert.Single(erp.QueryByName("K1").Tables[0].Rows.Cast<DataRow>())["wms_state"]));
+            erp.updateCreatetime();
+            Assert.True(DateTime.Parse(new Erp_sale("K1").createtime) < DateTime.Now.AddHours(-23));
+            new WmsOutPickRequest { state = 1 }.Add();
+            new WmsOutPickRequest { state = 1 }.Add();
+            new WmsOutPickDetail { state = 0, count = 3 }.Add();
+
+            DataSet k = erp.getKanBanOrdersByState();
+            Assert.Equal(2, Convert.ToInt32(Assert.Single(k.Tables[0].Rows.Cast<DataRow>())["orderCount"]));
+            Assert.Equal(new[] { "0:1", "2:1" }, k.Tables[1].Rows.Cast<DataRow>().Select(r => r["state"] + ":" + r["orderCount"]).OrderBy(x => x));
+            Assert.Equal(4m, Convert.ToDecimal(Assert.Single(k.Tables[2].Rows.Cast<DataRow>())["count"]));
+            Assert.Equal(3m, Convert.ToDecimal(Assert.Single(k.Tables[3].Rows.Cast<DataRow>())["count"]));
+
+            new WmsOutLog { orderNo = "K1", pickOrderNo = "PK", orderState = 1 }.Add();
+            new WmsOutLog { orderNo = "K1", orderState = 2 }.Add();
+            new WmsOutLog { pickOrderNo = "PK", pickState = 2 }.Add();
+            var log = new WmsOutLog();
+            Assert.Equal(2, log.getOrderLogs("K1", "PK").Rows.Count);
+            Assert.Equal(2, Convert.ToInt32(Assert.Single(log.getOrderLogs("", "PK").Rows.Cast<DataRow>())["pickState"]));
+
+            new WmsStockLack { orderNo = "K1", pickOrderNo = "PK", goodsId = "G1", skuId = 11, lackCount = 2 }.Add();
+            new WmsStockLack { orderNo = "K1", pickOrderNo = "PK", goodsId = "G1", skuId = 12, lackCount = 1 }.Add();
+            var lack = new WmsStockLack();
+            lack.getBySaleOrder("K1", "G1", 12);
+            Assert.Equal(1m, lack.lackCount);
+            lack.getByPickOrder("PK", "G1", 11);
+            Assert.Equal(2m, lack.lackCount);
+            var anySku = new WmsStockLack();
+            anySku.getByPickOrder("PK", "G1", 0);
+            Assert.Equal("K1", anySku.orderNo);
+        }
+    }
 }
