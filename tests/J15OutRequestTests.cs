@@ -78,6 +78,13 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(13, Convert.ToInt32(Assert.Single(req.getStockLack4Out().Rows.Cast<DataRow>())["skuId"]));
             Assert.Null(new WmsOutRequest("NOPE").outDetails);
 
+            // stock that comes in puts the request and its short line back
+            J15.Stock("L3", "G3", 13, 2);
+            req.preparePick();
+            WmsOutDetail g3 = new WmsOutRequest("S1").outDetails.Single(d => d.goodsId == "G3");
+            Assert.Equal((1, 0, ""), (new WmsOutRequest("S1").state, g3.state, g3.description));
+            Assert.Empty(req.getStockLack4Out().Rows);
+
             // a second sync finds nothing new
             erp.prepareSaleInTmpData();
             Assert.Equal(0, req.syncOutRequest());
@@ -122,9 +129,8 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal("", new Erp_sale("P3").pickOrder);
             var byPick = new Erp_sale();
             byPick.getByPickOrder("PK1");
-            Assert.StartsWith("P", byPick.sale_order);
+            Assert.Contains(byPick.sale_order, new[] { "P1", "P2" });
         }
-
     }
 
     /// <summary>J15: pick states written to requests and details, moving only what is in the old state.</summary>
