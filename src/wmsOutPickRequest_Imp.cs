@@ -66,6 +66,7 @@ namespace ZalviRo.wms.Data.Model
                         _strSql = "SELECT  TOP (@cnt) * FROM v_stockOutPickDetail WHERE PICKORDERNO = @ORDERNO";
                         sqlCmd.CommandText = _strSql;
                         sqlCmd.Parameters.AddWithValue("@ORDERNO", m.CmdParameters[0]);
+                        sqlCmd.Parameters.AddWithValue("@cnt", WmsConstants.PAGER_SIZE);
                     }
                     break;
                 case 300:
@@ -129,7 +130,7 @@ namespace ZalviRo.wms.Data.Model
                     break;
                 case 303:
                     {
-                        _strSql = "SELECT  TOP (@cnt) *  FROM [v_stockOutPartionBulkPickDetailRecords] r   where  orderType =@orderType   and state >=@state1 and state <=@state2 exists(SELECT 1  FROM [t_node] n where exists (select 1 from t_node where flag =2005 and n.parentid =id)  and flag >0 and not exists( select 1 from t_wmsOutPickLable_tmp where partion =n.id ) and n.id =r.part)";
+                        _strSql = "SELECT  TOP (@cnt) *  FROM [v_stockOutPartionBulkPickDetailRecords] r   where  orderType =@orderType   and state >=@state1 and state <=@state2 and exists(SELECT 1  FROM [t_node] n where exists (select 1 from t_node where flag =2005 and n.parentid =id)  and flag >0 and not exists( select 1 from t_wmsOutPickLable_tmp where partion =n.id ) and n.id =r.part)";
                         WaveRule rule = (WaveRule)m.CmdParameters[2];
                         if (rule.lineId > 0)
                         {
@@ -286,7 +287,7 @@ namespace ZalviRo.wms.Data.Model
                 case 411://标签墙拣货开始时触发
                     {
                         _strSql = "UPDATE t_wmsOutPickRequest SET bulkPickState =@bulkSTATE, waveStart = getDate(),operater =@operater,lastmodified = getdate()  WHERE pickOrderNo =@pickOrderNo;";
-                        _strSql += " UPDATE t_wmsOutPickDetail pd SET bulkPickState =@bulkSTATE ,operater =@operater,lastmodified = getdate()  where pickOrderNo =@pickOrderNo and (bulkCount>0 or bulkPickState >=0) and exists(select 1 from t_wmsOutPickLable_tmp where pickorderNo =pd.pickorderno and part =@part and [orderDetailId] =pd.id )";
+                        _strSql += " UPDATE t_wmsOutPickDetail SET bulkPickState =@bulkSTATE ,operater =@operater,lastmodified = getdate() from t_wmsOutPickDetail pd where pickOrderNo =@pickOrderNo and (bulkCount>0 or bulkPickState >=0) and exists(select 1 from t_wmsOutPickLable_tmp where pickorderNo =pd.pickorderno and partion =@part and [orderDetailId] =pd.id )";
 
                         sqlCmd.CommandText = _strSql;
                         sqlCmd.Parameters.AddWithValue("@pickOrderNo", m.CmdParameters[0]);
@@ -320,13 +321,13 @@ namespace ZalviRo.wms.Data.Model
                     break;
                 case 500: //for sql run test
                     {
-                        _strSql = "SELECT top 11 FROM t_wmsOutPickLable_tmp ";
+                        _strSql = "SELECT top 11 * FROM t_wmsOutPickLable_tmp ";
                         sqlCmd.CommandText = _strSql;
                     }
                     break;
                 case 550:
                     {//清空波次
-                        _strSql = "SELECT top 11 FROM t_wmsOutPickRequest where state= @state ";
+                        _strSql = "SELECT top 11 * FROM t_wmsOutPickRequest where state= @state ";
                         sqlCmd.CommandText = _strSql;
                         sqlCmd.Parameters.AddWithValue("@state", ZalviRo.Utils.enumOutStockRequestStatus.复核中);
                     }
@@ -668,6 +669,13 @@ namespace ZalviRo.wms.Data.Model
                         _strSql = "select top 1 * from t_wmsOutPickRequest where batchPickState=@batchState ";
                         sqlCmd.CommandText = _strSql;
                         sqlCmd.Parameters.AddWithValue("@batchState", m.CmdParameters[0]);
+                    }
+                    break;
+                case 2600://拣货单的ERP销售单
+                    {
+                        _strSql = "select * from t_erp_sale where pickOrder=@pickOrder ";
+                        sqlCmd.CommandText = _strSql;
+                        sqlCmd.Parameters.AddWithValue("@pickOrder", m.CmdParameters[0]);
                     }
                     break;
             }

@@ -69,6 +69,7 @@ namespace System.Data.SqlClient
             // the rewrite depends on the text and on which parameters hold text: cached on both
             var textParams = _params.Cast<SqlParameter>().Where(p => p.Value is string).Select(p => "@" + p.ParameterName.TrimStart('@').ToLowerInvariant()).ToList();
             string text = Rewrites.GetOrAdd(CommandText + "\0" + string.Join(",", textParams), _ => TSqlRewriter.Rewrite(CommandText, n => textParams.Contains("@" + n.TrimStart('@').ToLowerInvariant())));
+            text = Schema.SkipIdentity(_conn.Inner, text);
             var c = _conn.Inner.CreateCommand();
             c.CommandText = text;
             c.CommandTimeout = CommandTimeout;
@@ -153,7 +154,23 @@ namespace System.Data.SqlClient
             Dates.TryRemove(c.DataSource, out _);
             foreach (var k in Decls.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) Decls.TryRemove(k, out _);
             foreach (var k in Params.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) Params.TryRemove(k, out _);
+            foreach (var k in Inserts.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) Inserts.TryRemove(k, out _);
         }
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> Inserts = new();
+        /// <summary>INSERT INTO t SELECT/VALUES without a column list: SQL Server supplies the values to the
+        /// columns other than the identity one, SQLite to every column. The list of the others is added.</summary>
+        internal static string SkipIdentity(SqliteConnection c, string text) =>
+            text.IndexOf("insert", StringComparison.OrdinalIgnoreCase) < 0 ? text : Inserts.GetOrAdd(c.DataSource + "|" + text, _ =>
+                Regex.Replace(text, @"\b(insert\s+into\s+)\[?(\w+)\]?(?=\s+(select|values)\b)", m =>
+                {
+                    using var cmd = c.CreateCommand();
+                    cmd.CommandText = "SELECT p.name, p.pk, m.sql LIKE '%AUTOINCREMENT%' FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table' AND m.name = $t COLLATE NOCASE ORDER BY p.cid";
+                    cmd.Parameters.AddWithValue("$t", m.Groups[2].Value);
+                    var cols = new List<string>(); bool identity = false;
+                    using (var r = cmd.ExecuteReader())
+                        while (r.Read()) { if (r.GetInt64(1) == 1 && r.GetInt64(2) == 1) identity = true; else cols.Add("[" + r.GetString(0) + "]"); }
+                    return identity ? m.Value + " (" + string.Join(", ", cols) + ")" : m.Value;
+                }, RegexOptions.IgnoreCase));
         /// <summary>The @names of the (rewritten) text bound to date columns, cached per text.</summary>
         internal static HashSet<string> DateParameters(SqliteConnection c, string text) =>
             Params.GetOrAdd(c.DataSource + "|" + text, _ => TSqlRewriter.DateParameters(text, DateColumns(c)));

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Xunit;
+using ZalviRo.Utils;
+using ZalviRo.wms.Data.Model;
+
+namespace ZalviRo.Wms.Data.Tests
+{
+    /// <summary>Rows of an outbound request turned into a pick request with details and port tasks.</summary>
+    static class Picking
+    {
+        public const int Op = 7;
+        public const enumOutStockPickStatus WaveCandidate = (enumOutStockPickStatus)1, Picked = (enumOutStockPickStatus)2;
+
+        /// <summary>An outbound request of n lines (goods G1..Gn, counts 1..n on L1..Ln) and its pick request,
+        /// one pick detail and one port task (volType 1) per line; gives the pick request and its detail ids.</summary>
+        public static (WmsOutPickRequest pick, List<int> details) Order(string orderNo, string pickNo, int n, int state = 1,
+            int orderType = 0, string customer = "C1", string wave = null, int desk = 0, int bulkPickState = 0, int batchPickState = -1)
+        {
+            var request = new WmsOutRequest { orderNo = orderNo, customerId = customer, state = state };
+            request.Add();
+            for (int i = 1; i <= n; i++)
+                new WmsOutRequestDetail { orderNo = orderNo, goodsId = "G" + i, count = i }.Add();
+            new WmsOutPick().newPickRequest(orderNo, pickNo, Op);
+            request = new WmsOutRequest(orderNo);
+            request.pickOrderNo = pickNo;
+            request.Update();
+
+            var pick = new WmsOutPickRequest
+            {
+                pickOrderNo = pickNo, customerId = customer, orderType = orderType, state = state, desk = desk,
+                bulkPickState = bulkPickState, batchPickState = batchPickState, orderDate = DateTime.Today.ToString()
+            };
+            if (wave != null) pick.waveOrder = wave;
+            pick.Add();
+            var details = new List<int>();
+            for (int i = 1; i <= n; i++)
+            {
+                int id = new WmsOutPickDetail
+                {
+                    pickOrderNo = pickNo, customerId = customer, goodsId = "G" + i, batch = "B1", count = i, bulkCount = i,
+                    locationId = "L" + i, bulkPickState = bulkPickState
+                }.Add();
+                details.Add(id);
+                var port = new WmsOutPickPort { pickOrderNo = pickNo, pickDetailId = id, locationId = "L" + i, count = i, volType = 1 };
+                if (wave != null) { port.waveOrder = wave; port.dpsOrder = wave; }
+                port.Add();
+            }
+            return (new WmsOutPickRequest(pickNo), details);
+        }
+
+        public static DataRow[] Rows(DataTable t) => t.Rows.Cast<DataRow>().ToArray();
+        public static int Int(object v) => Convert.ToInt32(v);
+    }
+
+    /// <summary>J16: pick requests from outbound requests, their details and port tasks, and the picking states.</summary>
+    public class J16PickingTests : IClassFixture<Database>
+    {
+        const int Op = Picking.Op;
+
+        [Fact]
+        public void Outbound_request_becomes_a_pick_request_whose_tasks_and_states_move_on_to_picked()
+        {
+            var (pick, details) = Picking.Order("SO1", "P1", 3);
+            Assert.True(pick.ID > 0);
+            Assert.Equal(new[] { 1m, 2m, 3m }, pick.outDetails.Select(d => d.count));
+            var port = new WmsOutPickPort();
+            var tasks = Picking.Rows(port.getPickDetails("P1"));
+            Assert.Equal(3, tasks.Length);
+            Assert.All(tasks, t => Assert.Equal(Util.getCode128(t["ID"].ToString()), t["id128"]));
+            Assert.Equal(details, tasks.Select(t => Picking.Int(t["pickDetailId"])));
+
+            pick.updateBulkPickStatus("P1", Picking.Picked, Op);
+            Assert.Equal(2, new WmsOutPickRequest("P1").bulkPickState);
+            Assert.All(new WmsOutPickRequest("P1").outDetails, d => Assert.Equal(2, d.bulkPickState));
+
+            Assert.Equal(0, port.getPickDetailsCnt("P1", enumPickState.拣货完成));
+            foreach (var t in tasks) port.updatePickState(Picking.Int(t["ID"]), enumPickState.拣货完成, Op);
+            Assert.Equal(3, port.getPickDetailsCnt("P1", enumPickState.拣货完成));
+
+            Assert.True(pick.updateBatchOrderStatus("P1", enumOutStockRequestStatus.拣货完成, enumOutStockDetailStatus.cSowing, Op) > 0);
+            Assert.Equal(3, new WmsOutRequest("SO1").state);
+            Assert.Equal("P1", Picking.Rows(pick.getRequests(enumOutStockRequestStatus.拣货完成).Tables[0]).Single()["pickOrderNo"]);
+            Assert.Equal(new[] { "P1" }, pick.getRequestObjects(enumOutStockRequestStatus.拣货完成).Select(r => r.pickOrderNo));
+
+            // an unknown pick order: nothing loaded, no priority changed
+            Assert.Equal(0, new WmsOutPickRequest("NOPE").ID);
+            Assert.False(pick.updatePriority("('NOPE')", 9, Op));
+            Assert.True(pick.updatePriority("('P1')", 9, Op));
+            Assert.Equal(9, new WmsOutPickRequest("P1").priority);
+        }
+    }
+}
