@@ -130,7 +130,7 @@ namespace ZalviRo.wms.Data.Model
                     break;
                 case 303:
                     {
-                        _strSql = "SELECT  TOP (@cnt) *  FROM [v_stockOutPartionBulkPickDetailRecords] r   where  orderType =@orderType   and state >=@state1 and state <=@state2 and exists(SELECT 1  FROM [t_node] n where exists (select 1 from t_node where flag =2005 and n.parentid =id)  and flag >0 and not exists( select 1 from t_wmsOutPickLable_tmp where partion =n.id ) and n.id =r.part)";
+                        _strSql = "SELECT  TOP (@cnt) *  FROM [v_stockOutPartionBulkPickDetailRecords] r   where  orderType =@orderType   and state >=@state1 and state <=@state2 and part =@part and exists(SELECT 1  FROM [t_node] n where exists (select 1 from t_node where flag =2005 and n.parentid =id)  and flag >0 and not exists( select 1 from t_wmsOutPickLable_tmp where partion =n.id ) and n.id =r.part)";
                         WaveRule rule = (WaveRule)m.CmdParameters[2];
                         if (rule.lineId > 0)
                         {
@@ -153,7 +153,7 @@ namespace ZalviRo.wms.Data.Model
                     break;
                 case 304:
                     {
-                        _strSql = "SELECT *  FROM [t_node] n where exists (select 1 from t_node where flag =2005 and n.parentid =id)   and flag >0 and not exists( select 1 from t_wmsOutPickLable_tmp where partion =n.flag )  ";
+                        _strSql = "SELECT *  FROM [t_node] n where exists (select 1 from t_node where flag =2005 and n.parentid =id)   and flag >0 and not exists( select 1 from t_wmsOutPickLable_tmp where partion =n.id )  ";
                         sqlCmd.CommandText = _strSql;
                     }
                     break;

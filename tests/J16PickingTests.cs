@@ -92,4 +92,43 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(9, new WmsOutPickRequest("P1").priority);
         }
     }
+    /// <summary>Partition waves: parts are t_node children of the flag-2005 node; a part with lit labels is busy.</summary>
+    public class J16PartitionWaveTests : IClassFixture<Database>
+    {
+        static int[] Ids(DataTable t) => Picking.Rows(t).Select(r => Picking.Int(r["ID"])).ToArray();
+
+        [Fact]
+        public void Partition_waves_leave_out_busy_parts_and_start_only_the_details_of_one_part()
+        {
+            int root = new Node { name = "parts", flag = 2005 }.Add();
+            int a = new Node { name = "A", parentid = root, flag = 1 }.Add(), b = new Node { name = "B", parentid = root, flag = 1 }.Add();
+            new Node { name = "other", flag = 1 }.Add();
+            new Wmslocation { locationId = "L1", part = a }.Add();
+            new Wmslocation { locationId = "L2", part = b }.Add();
+            var (pick, details) = Picking.Order("SO1", "P1", 2, state: (int)enumOutStockRequestStatus.复核中);
+            int r1 = new WmsStockRecord { orderNo = "P1", locationId = "L1", partion = a, goodsId = "G1", count = 1 }.Add();
+            int r2 = new WmsStockRecord { orderNo = "P1", locationId = "L2", partion = b, goodsId = "G2", count = 2 }.Add();
+            Assert.Equal(new[] { a, b }, Ids(pick.getFreeParts()));
+            Assert.Equal(new[] { a, b }, Ids(pick.getPartsFinishIds()));
+            Assert.Equal(new[] { a, b }, Ids(pick.getLightPartions()));
+            Assert.Equal(new[] { r1, r2 }, pick.getRequests4PartWave((enumOutOrderType)0).Select(r => r.ID));
+
+            // part b lights a label for its record: b is busy
+            new WmsOutPickLable_tmp { pickOrderNo = "P1", orderDetailId = details[1], recordId = r2, partion = b, count = 2, locationId = "L2" }.Add();
+            Assert.Equal(new[] { a }, Ids(pick.getFreeParts()));
+            Assert.Equal(new[] { r1 }, pick.getRequests4PartWave((enumOutOrderType)0, a).Select(r => r.ID));
+            Assert.Equal(new[] { r1 }, pick.getRequests4PartWave((enumOutOrderType)0).Select(r => r.ID));
+            Assert.Empty(pick.getRequests4PartWave((enumOutOrderType)1, a));
+            Assert.Equal(new[] { r1 }, Ids(pick.getRecords4PartWave((enumOutOrderType)0).Single()));
+            Assert.Equal(new[] { r1 }, Ids(pick.getRecords4PickOrder("P1", 0)));
+            Assert.Empty(Picking.Rows(pick.getRecords4PickOrder("P1", b)));
+            Assert.Single(Picking.Rows(pick.getOrderPickList("P1", b)));
+            Assert.Empty(Picking.Rows(pick.getOrderPickList("P1", a)));
+
+            // starting part b's picking moves only the detail that has a label in b
+            pick.updatePartBulkPickStatus("P1", b, Picking.WaveCandidate, Picking.Op);
+            Assert.Equal(1, new WmsOutPickRequest("P1").bulkPickState);
+            Assert.Equal(new[] { 0, 1 }, new WmsOutPickRequest("P1").outDetails.Select(d => d.bulkPickState));
+        }
+    }
 }
