@@ -373,7 +373,10 @@ namespace ZalviRo.wms.Data.Model{
             // The bulk detail of the current wave is appended as an extra table after those from
             // getPickDetailByWaveOrder, so callers find it at the last index.
             var ds = getPickDetailByWaveOrder(waveOrder);
-            ds.Tables.Add(getBulkDetailInCurrentWave().Tables[0]);
+            // a copy under a name of its own: the table read belongs to its own DataSet and is named Table as well
+            var bulks = getBulkDetailInCurrentWave().Tables[0].Copy();
+            bulks.TableName = "Table" + ds.Tables.Count;
+            ds.Tables.Add(bulks);
             return ds;
         }
 

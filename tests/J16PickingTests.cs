@@ -131,4 +131,52 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(new[] { 0, 1 }, new WmsOutPickRequest("P1").outDetails.Select(d => d.bulkPickState));
         }
     }
+    /// <summary>Closing the bulk picking of a wave, and whether a new wave may start.</summary>
+    public class J16WaveCompletionTests : IClassFixture<Database>
+    {
+        static string[] States(string pickNo, string column) =>
+            Picking.Rows(new WmsOutPickPort().getPickDetails(pickNo)).Select(r => r[column].ToString()).ToArray();
+
+        [Fact]
+        public void Closing_a_wave_marks_its_orders_picked_and_resets_the_desk_0_orders()
+        {
+            var req = enumOutStockRequestStatus.拣货完成;
+            var (p1, _) = Picking.Order("SO1", "P1", 2, state: (int)req, wave: "W1", desk: 0);
+            var (p2, d2) = Picking.Order("SO2", "P2", 2, state: (int)req, wave: "W1", desk: 1);
+            Picking.Order("SO3", "P3", 1, state: (int)req, wave: "W2", desk: 1);
+            var partly = new WmsOutPickDetail(d2[1]) { bulkCount = 1 };   // 1 of 2 in bulk
+            partly.Update();
+            int label = new WmsOutPickLable_tmp { dpsOrder = "W1", pickOrderNo = "P2", orderDetailId = d2[0], count = 1, partion = 1 }.Add();
+            Assert.False(p1.canNewWave());
+            Assert.Equal(d2[0], Picking.Int(Picking.Rows(p1.getBulkDetailInCurrentWave().Tables[0]).Single()["orderDetailId"]));
+            Assert.Equal("G1", Picking.Rows(p1.getPartionBulkDetailInCurrentWave()).Single()["goodsId"]);
+            var both = p1.getPickDetailByWaveOrderWithCurrentBulks("W1");
+            Assert.Equal(2, both.Tables.Count);
+            Assert.Single(Picking.Rows(both.Tables[1]));
+
+            Assert.True(p1.completeWaveBulkPickStatus("W1", Picking.Op));
+            // desk 0: picked, then put out of the wave as shipped (399)
+            var o1 = new WmsOutPickRequest("P1");
+            Assert.Equal((6, 7, ""), (o1.state, o1.bulkPickState, o1.waveOrder));
+            Assert.Equal(new[] { "2", "2" }, States("P1", "state"));
+            Assert.Equal(new[] { "", "" }, States("P1", "dpsOrder"));
+            // desk 1: picked, moving stock
+            var o2 = new WmsOutPickRequest("P2");
+            Assert.Equal((5, 2, "W1"), (o2.state, o2.bulkPickState, o2.waveOrder));
+            Assert.Equal(new[] { 5, 0 }, o2.outDetails.Select(d => d.state));
+            Assert.Equal(new[] { "1.00", "2.00" }, States("P2", "pickCount"));
+            Assert.Equal(5, new WmsOutRequest("SO2").state);
+            // another wave is left alone
+            Assert.Equal((3, 0), (new WmsOutPickRequest("P3").state, new WmsOutPickRequest("P3").bulkPickState));
+            Assert.Equal(0, p1.fixMore());
+
+            // a new wave needs no lit label and an order under review
+            new WmsOutPickLable_tmp { ID = label }.Delete();
+            Assert.False(p1.canNewWave());
+            Assert.True(p1.updateBatchOrderStatus("P3", enumOutStockRequestStatus.复核中, enumOutStockDetailStatus.cSowing, Picking.Op) > 0);
+            Assert.True(p1.canNewWave());
+            Assert.True(p1.completeBulkPickStatus("P3", Picking.Op) && p1.completePartBulkPickStatus(1, Picking.Op));
+            Assert.Equal(4, new WmsOutPickRequest("P3").state);
+        }
+    }
 }
