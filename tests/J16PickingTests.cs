@@ -179,4 +179,54 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(4, new WmsOutPickRequest("P3").state);
         }
     }
+    /// <summary>Validation and seeding: the bulk details of a pick order copied to t_wmsOutPickDetail_tmp.</summary>
+    public class J16ValidationTests : IClassFixture<Database>
+    {
+        [Fact]
+        public void Bulk_details_are_copied_for_seeding_counted_until_seeded_and_kept_for_some_days()
+        {
+            var (pick, d) = Picking.Order("SO1", "P1", 3, wave: "W1", bulkPickState: 2);
+            pick.desk = 2; pick.seedsPickNo = "S1"; pick.seedsPort = 3; pick.seedsLabelId = 11;
+            pick.Update();
+            var none = new WmsOutPickDetail(d[2]) { bulkCount = 0 };   // nothing of G3 in bulk
+            none.Update();
+
+            Assert.Equal(1, pick.saveTempData4Validation("W1"));
+            Assert.Equal(0, pick.saveTempData4Validation("W2", "P1"));
+            Assert.Equal(2, pick.saveTempData4Validation("W1", "P1"));
+            var copied = Picking.Rows(pick.getValidationDetail("P1"));
+            Assert.Equal(d.Take(2), copied.Select(r => Picking.Int(r["pickDetailId"])));
+            Assert.Equal(new object[] { "L1", 2, 11, 2 }, new[] { copied[0]["locationId"], copied[0]["desk"], copied[0]["seedsLabelId"], copied[0]["orderState"] });
+
+            var light = pick.getSeedsLightData("S1", "G2", "B1");
+            Assert.Equal("11 3 2 2", string.Join(" ", new[] { "ele_lab_id", "port", "pick_count", "send_count" }.Select(c => light.Tables[0].Rows[0][c])));
+            Assert.Single(Picking.Rows(light.Tables[1]));
+            Assert.Equal(1, pick.getUnSeedsCnt("S1", "G1", "B1"));
+            Assert.Equal(2, pick.getUnSeedsCnt("S1", 11));
+            Assert.Equal(2, pick.getSeedsData("S1", 11).Rows.Count);
+            var check = pick.getPickRequest4BulkVailidate(2);
+            Assert.Equal(new object[] { 2, 2 }, Picking.Rows(check.Tables[0]).Select(r => r["orderBulkPickstate"]));
+            Assert.Equal(3m, Convert.ToDecimal(Picking.Rows(check.Tables[1]).Single()["bulkCount"]));
+            Assert.Empty(Picking.Rows(pick.getPickRequest4BulkVailidate(1).Tables[0]));
+
+            // G1 seeded: one left; the unconfirmed G2 is an exception, a solution once it is being seeded
+            new WmsOutPickDetail_tmp().updateSeedingPickStatus("S1", "G1", "B1", 11, 0, 1, Picking.Op, Picking.Op);
+            Assert.Equal(1, pick.getUnSeedsCnt("S1"));
+            Assert.Equal(0, pick.getUnSeedsCnt("S1", "G1", "B1"));
+            var g2 = new WmsOutPickDetail_tmp(Picking.Int(copied[1]["ID"]));
+            Assert.Equal("G2", Picking.Rows(pick.getBulkValidationException(Picking.Picked).Tables[0]).Single()["goodsId"]);
+            Assert.Empty(Picking.Rows(pick.getBulkValidationExceptionSolutions(2).Tables[0]));
+            g2.bulkPickState = (int)enumBulkPickState.播种中;
+            g2.Update();
+            Assert.Single(Picking.Rows(pick.getBulkValidationExceptionSolutions(2).Tables[0]));
+            Assert.Empty(Picking.Rows(pick.getBulkValidationExceptionSolutions(1).Tables[0]));
+
+            // a partition copy; checked rows beyond the keeping days are dropped
+            Assert.Equal(2, pick.savePartionTempData4Validation("P1"));
+            var old = new WmsOutPickDetail_tmp(Picking.Int(copied[0]["ID"])) { orderState = 6, checkedTime = DateTime.Now.AddDays(-8).ToString() };
+            old.Update();
+            pick.deleteTempValidationData("P1");
+            Assert.Equal(3, pick.getValidationDetail("P1").Rows.Count);
+        }
+    }
 }
