@@ -229,4 +229,82 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(3, pick.getValidationDetail("P1").Rows.Count);
         }
     }
+    /// <summary>Port tasks on the handhelds: free and taken tasks of an employee's partitions, replenishment, checks.</summary>
+    public class J16PortTaskTests : IClassFixture<Database>
+    {
+        static WmsOutPickPort Task(DataRow r, int partion, int takeBy, string flowNo, int recordId = 0, int volType = 1)
+        {
+            var t = new WmsOutPickPort(Picking.Int(r["ID"])) { partion = partion, takeBy = takeBy, flowNo = flowNo, recordId = recordId, volType = volType, jobNo = "J1" };
+            t.Update();
+            return t;
+        }
+
+        [Fact]
+        public void Tasks_are_listed_by_partition_line_and_taker_and_checked_by_detail_record_and_flow()
+        {
+            int emp = new Employee_base { em_name = "Li" }.Add();
+            int part = new Node { name = "A", flag = 1 }.Add();
+            new RoleEmp { re_employee = emp, warehouse = part }.Add();
+            new ErpGoods_base { goodsId = "G2", goodsName = "Aspirin", manufacturer = "Maker", type = "OTC" }.Add();
+            new TmsLineDetail { lineId = 4, custId = "C1" }.Add();
+            var (pick, d) = Picking.Order("SO1", "P1", 2, batchPickState: 0);
+            Picking.Order("SO2", "P2", 1);
+            var port = new WmsOutPickPort();
+            var rows = Picking.Rows(port.getPickDetails("P1"));
+            var free = Task(rows[0], part, 0, "F1", recordId: 55);
+            var mine = Task(rows[1], part, emp, "F1", volType: 0);
+
+            Assert.Equal(("A", part), (port.getPartions(emp).Rows[0]["partName"], Picking.Int(port.getPartions(emp).Rows[0]["partion"])));
+            Assert.Equal(new[] { free.ID }, Picking.Rows(port.getFreeTasks(part, 4, false, 0, emp)).Select(r => Picking.Int(r["ID"])));
+            Assert.Empty(Picking.Rows(port.getFreeTasks(part, 4, false, 0, emp + 1)));
+            Assert.Empty(Picking.Rows(port.getFreeTasks(part, 4, true, (enumOutOrderType)1)));
+            Assert.Equal(new[] { mine.ID }, Picking.Rows(port.getAssignedTasks(emp, part, 4, false, 0)).Select(r => Picking.Int(r["ID"])));
+            Assert.Empty(Picking.Rows(port.getAssignedTasks(emp, part, 3, false, 0)));
+            var wince = port.getAssignedTasks4Wince(emp, part, 4, false, 0).Rows[0];
+            Assert.Equal("L2 Aspirin Li 4", $"{wince["货位"]} {wince["商品"]} {wince["分配人"]} {wince["线路"]}");
+            Assert.Equal("Aspirin 2.00 Maker", string.Join(" ", new[] { "商品", "数量", "厂家" }.Select(c => pick.getBatchPickOrderDetail4Wince("P1").Rows[1][c])));
+            Assert.Equal(2, pick.getBatchOutPickOrderPickDetails("P1").Tables[0].Rows.Count);
+            Assert.Equal(3, pick.getBatchPickDetails(enumPickState.拣货任务未授权).Rows.Count);
+            Assert.Equal("P1", pick.getBatchPickOrders4Validation().Rows.Cast<DataRow>().Single()["pickOrderNo"]);
+            port.rownumStart = 1; port.rownumEnd = 10;
+            Assert.Equal(2, port.Query(" and pickOrderNo = 'P1'").Tables[0].Rows.Count);
+            Assert.Equal("SO1", port.Query(" and saleOrder = 'SO1'").Tables[0].Rows[0]["saleOrder"]);
+            Assert.Empty(Picking.Rows(port.QueryByName("x").Tables[0]));
+
+            // checks: by pick detail, by stock record, the volType-0 tasks of an order, and the flow
+            Assert.False(port.isDoneByFlow("F1"));
+            Assert.Equal(1, port.updatePickStateByOrderDetailId(d[0], enumPickState.拣货完成, Picking.Op, 9));
+            Assert.Equal((2, Picking.Op, 9), (new WmsOutPickPort(free.ID).state, new WmsOutPickPort(free.ID).checkBy, new WmsOutPickPort(free.ID).checkBy2));
+            Assert.True(port.updatePickDetailByStkrecId(55, enumPickState.拣货完成, Picking.Op));
+            Assert.False(port.updatePickDetailByStkrecId(56, enumPickState.拣货完成, Picking.Op));
+            port.getPickPortByRecordId(55);
+            Assert.Equal((free.ID, Picking.Op), (port.ID, port.pickBy));
+            Assert.Equal(1, port.updateBulkPickStateByPickOrder("P1", Picking.Op, 9));
+            Assert.True(port.isDoneByFlow("F1"));
+            Assert.Equal(2, Picking.Int(port.getPickDetail(mine.ID).Rows[0]["state"]));
+        }
+
+        [Fact]
+        public void Replenishment_tasks_are_listed_for_the_taker_and_the_partition_employee()
+        {
+            int emp = new Employee_base { em_name = "Wu" }.Add();
+            int part = new Node { name = "R", flag = 1 }.Add();
+            new RoleEmp { re_employee = emp, warehouse = part }.Add();
+            Picking.Order("SO9", "R1", 2, orderType: (int)enumOutStockOrderType.临时波次);
+            Picking.Order("SO8", "N1", 1);
+            var port = new WmsOutPickPort();
+            foreach (var r in Picking.Rows(port.getPickDetails("R1")).Concat(Picking.Rows(port.getPickDetails("N1"))))
+                Task(r, part, emp, r["pickOrderNo"].ToString() == "R1" ? "F9" : "F8");
+
+            Assert.Equal(2, port.getRepTasks(emp, part).Rows.Count);
+            Assert.Equal(2, port.getRepTasks(emp, 0).Rows.Count);
+            Assert.Empty(Picking.Rows(port.getRepTasks(emp + 1, 0)));
+            var pick = new WmsOutPickRequest();
+            var rep = pick.getBatchPickOrderRepDetail("F9", (enumOutOrderType)3, enumPickState.拣货任务未授权, "", emp);
+            Assert.Equal(new[] { "L1", "L2" }, Picking.Rows(rep).Select(r => r["货位"].ToString()));
+            Assert.Empty(Picking.Rows(pick.getBatchPickOrderRepDetail("F8", (enumOutOrderType)3, enumPickState.拣货任务未授权, "", 0)));
+            Assert.Empty(Picking.Rows(pick.getBatchPickOrderRepDetail("", (enumOutOrderType)3, enumPickState.拣货任务未授权, DateTime.Today.AddDays(1).ToShortDateString(), 0)));
+            Assert.Empty(Picking.Rows(pick.getBatchPickDetails(enumPickState.拣货任务未授权)).Where(r => r["pickOrderNo"].ToString() == "R1"));
+        }
+    }
 }
