@@ -107,7 +107,7 @@ namespace ZalviRo.wms.Data.Model
                     }
                     else
                     {
-                        if (!string.IsNullOrEmpty(((WmsOutPickPort)modelObj).CmdParameters[3].ToString()))
+                        if (!string.IsNullOrEmpty(Convert.ToString(((WmsOutPickPort)modelObj).CmdParameters[3])))
                         {
                             _strSql += " and waveOrder = @waveOrder ";
                             sqlCmd.Parameters.AddWithValue("@waveOrder", ((WmsOutPickPort)modelObj).CmdParameters[3]);

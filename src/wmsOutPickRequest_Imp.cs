@@ -535,7 +535,7 @@ namespace ZalviRo.wms.Data.Model
                     break;
                 case 1510://获取临时波次未分拣订单明细
                     {
-                        _strSql = "SELECT * FROM [t_wmsoutpickdetail] a where 1=1  and exists(select 1 from [t_wmsOutPickRequest]  where pickorderNo = a.pickorderNo and orderType =@orderType and orderDate =getDate()) and batchpickstate <@pickStatus";
+                        _strSql = "SELECT * FROM [t_wmsoutpickdetail] a where 1=1  and exists(select 1 from [t_wmsOutPickRequest]  where pickorderNo = a.pickorderNo and orderType =@orderType and datediff(day,orderDate,getDate())=0) and batchpickstate <@pickStatus";
                         sqlCmd.Parameters.AddWithValue("@orderType", ZalviRo.Utils.enumOutStockOrderType.临时波次);
                         sqlCmd.Parameters.AddWithValue("@pickStatus", m.CmdParameters[0]);
                         sqlCmd.CommandText = _strSql;

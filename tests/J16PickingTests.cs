@@ -307,4 +307,110 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Empty(Picking.Rows(pick.getBatchPickDetails(enumPickState.拣货任务未授权)).Where(r => r["pickOrderNo"].ToString() == "R1"));
         }
     }
+    /// <summary>Building a wave: the tasks and orders a wave rule lets in, and the tasks of a wave.</summary>
+    public class J16NewWaveTests : IClassFixture<Database>
+    {
+        static int[] Ids(DataTable t) => Picking.Rows(t).Select(r => Picking.Int(r["ID"])).ToArray();
+
+        [Fact]
+        public void A_wave_rule_line_keeps_other_customers_out_of_the_new_wave()
+        {
+            new Wmslocation { locationId = "L1", elabId = 5 }.Add();
+            new TmsLineDetail { lineId = 4, custId = "C1" }.Add();
+            var port = new WmsOutPickPort();
+            foreach (var (o, p, c) in new[] { ("SO1", "P1", "C1"), ("SO2", "P2", "C2") })
+            {
+                Picking.Order(o, p, 2, state: (int)OutOrderState.OP_PICK_PROC, customer: c, bulkPickState: 1);
+                foreach (var r in Picking.Rows(port.getPickDetails(p)))
+                    new WmsOutPickPort(Picking.Int(r["ID"])) { recType = 1, volType = 0 }.Update();
+            }
+            var pick = new WmsOutPickRequest();
+            Assert.Equal(new[] { "P1", "P2" }, pick.getRequests4Wave().Select(r => r.pickOrderNo));
+            Assert.Equal(4, port.getNewPickTasks(new WaveRule()).Rows.Count);
+            Assert.Equal(new[] { "L1", "L1" }, Picking.Rows(port.getNewPickTasks(new WaveRule { type = 1 })).Select(r => r["locationId"]));
+            new WaveRule { type = (int)enumWaveRuleType.积货分拣, active = true, lineId = 4 }.Add();
+            Assert.Equal(new[] { "P1" }, pick.getRequests4Wave().Select(r => r.pickOrderNo));
+            Assert.Equal(new[] { "C1", "C1" }, Picking.Rows(port.getNewPickTasks(new WaveRule { lineId = 4 })).Select(r => r["customerId"]));
+            Assert.Single(Picking.Rows(port.getNewPickTasks(new WaveRule { type = 1, lineId = 4 })));
+
+            // P1's tasks go into wave W1 as job J1
+            var p1 = Ids(port.getPickDetails("P1"));
+            foreach (int id in p1) new WmsOutPickPort(id) { waveOrder = "W1", jobNo = "J1" }.Update();
+            var page = port.getWaveDetails("W1", 1, 1);
+            Assert.Equal((1, 2), (page.Tables[0].Rows.Count, Picking.Int(page.Tables[1].Rows[0][0])));
+            Assert.Equal(p1, Ids(port.getWaveDetails("W1")));
+            Assert.Equal(2, port.getPickInfo("W1").Rows.Count);
+            Assert.Empty(Picking.Rows(port.getPickInfo("W1", 1)));
+            Assert.Equal(2, Picking.Int(port.getPickSummary("W1", 0).Rows.Cast<DataRow>().Single()["taskCnt"]));
+            Assert.Equal(p1, Ids(port.getPickTaskDetails("J1")));
+            Assert.Equal(2, port.getPickDetailsCnt("", enumPickState.拣货任务未授权, false, "W1"));
+            Assert.Equal(2, port.getPickDetailsCnt("", enumPickState.拣货任务未授权, false));
+            Assert.Equal(2, port.getNewPickTasks(new WaveRule()).Rows.Count);
+        }
+    }
+
+    /// <summary>The lists of one pick order: details, stock records, out request lines, transport, ERP lights.</summary>
+    public class J16PickOrderQueryTests : IClassFixture<Database>
+    {
+        [Fact]
+        public void A_pick_order_is_found_and_listed_by_its_numbers_and_lights_its_erp_sale()
+        {
+            var (pick, d) = Picking.Order("SO1", "P1", 3, wave: "W1", orderType: (int)enumOutStockOrderType.临时波次, batchPickState: 0);
+            pick.seedsPickNo = "S1"; pick.pickGroup = 2; pick.pickStartOn = 8; pick.dueDate = DateTime.Today.ToString();
+            pick.Update();
+            Picking.Order("SO2", "P2", 1);
+            new Wmslocation { locationId = "L1", volType = 1 }.Add();
+            int rec = new WmsStockRecord { orderNo = "P1", locationId = "L1", skuId = 1, countOuting = 1, count = 1 }.Add();
+            new WmsStockRecord { orderNo = "P1", locationId = "L2", skuId = 2, count = 2 }.Add();
+            new WmsOutDetail { orderNo = "SO1", goodsId = "G1" }.Add();
+            new TmsTranRequestDetail { transNo = "T1", pickOrderNo = "P1" }.Add();
+
+            Assert.Equal(pick.ID, new WmsOutPickRequest(2, 8, DateTime.Today.ToString()).ID);
+            Assert.Single(Picking.Rows(pick.QueryByName("P1").Tables[0]));
+            pick.rownumStart = 1; pick.rownumEnd = 10;
+            var page = pick.Query(" and pickOrderNo = 'P1'");
+            Assert.Equal((3, 1), (Picking.Int(page.Tables[0].Rows[0]["detailCnt"]), Picking.Int(page.Tables[1].Rows[0][0])));
+            Assert.Equal(3, pick.getOutDetailMerged().Tables[0].Rows.Count);
+            Assert.Equal(3, new WmsOutPickRequest("P1").outDetailsMergedByOrderNo.Count);
+            Assert.Equal(3, pick.getPickDetailByOrder("SO1", false).Tables[0].Rows.Count);
+            var byPick = pick.getPickDetailByOrder("P1", true);
+            Assert.Equal(new[] { 1, 3, 2 }, byPick.Tables.Cast<DataTable>().Select(t => t.Rows.Count));
+            Assert.Equal("G1", pick.getOutRequestDetail("P1").Tables[0].Rows[0]["goodsId"]);
+            Assert.Equal("T1", pick.getPickOrderTmsInfo("P1").Rows[0]["transNo"]);
+
+            // stock records of the pick order: by wave, PDA outing, seeds, record, state and location volume
+            Assert.Equal(2, pick.getPickDetailByWaveOrder("W1").Tables[0].Rows.Count);
+            Assert.Equal(rec, Picking.Int(pick.getPickDetailByPickOrderNo("P1").Tables[0].Rows.Cast<DataRow>().Single()["ID"]));
+            Assert.Single(Picking.Rows(pick.getPickDetailBySeedsPickOrderNo("S1", 1).Tables[0]));
+            Assert.Empty(Picking.Rows(pick.getPickDetailBySeedsPickOrderNo("S1", 2).Tables[0]));
+            Assert.Equal("L1", pick.getPickDetail(rec).Rows[0]["locationId"]);
+            Assert.Single(Picking.Rows(pick.getBatchOutPickOrderPickDetails("P1", (enumOutStockRequestStatus)1, 0).Tables[0]));
+
+            // batch picking of the order
+            Assert.Equal(3, pick.getBatchOutPickOrderDetails("P1", 0, 0).Tables[0].Rows.Count);
+            Assert.Equal(4, pick.updateBatchPickStatus("P1", Picking.WaveCandidate, Picking.Op));
+            Assert.Equal("P1", pick.getBatchOnlyRequests(Picking.WaveCandidate).Rows[0]["pickOrderNo"]);
+            Assert.Equal("P1", pick.getBatchOutPickOrders((enumOutStockRequestStatus)1, Picking.WaveCandidate, Picking.Picked).Tables[0].Rows.Cast<DataRow>().Single()["pickOrderNo"]);
+            Assert.Equal(3, pick.getRepRequestDetailsLessThan(Picking.Picked).Rows.Count);
+            Assert.Empty(Picking.Rows(pick.getRepRequestDetailsLessThan()));
+
+            // ERP sale lights of the order: the first sale, and each sale line of a pick detail
+            int sale = new Erp_sale_base { sale_order = "SO1", pickOrder = "P1" }.Add();
+            int line = new Erp_sale_d_base { sale_order = "SO1", locationid = "L1", count = 1 }.Add();
+            new WmsOutPickRequest("P2").updateErpSale_deng(true);
+            Assert.False(new Erp_sale(sale).liangdeng);
+            pick.updateErpSale_deng(true);
+            Assert.True(new Erp_sale(sale).liangdeng);
+            var lines = new WmsOutPickRequest("P1").outDetails;
+            lines[1].updateErpSaleDetail_deng(true);
+            Assert.False(new Erp_sale_d(line).liangdeng);
+            lines[0].updateErpSaleDetail_deng(true);
+            lines[0].updateErpSaleDetail_deng(false);
+            Assert.Equal((true, true), (new Erp_sale_d(line).liangdeng, new Erp_sale_d(line).dengmie));
+            Assert.Empty(Picking.Rows(lines[0].QueryByName("x").Tables[0]));
+
+            Assert.Equal(1, new WmsOutPick().removeRequest("SO1"));
+            Assert.Equal(1, new WmsOutPick().QueryCount());
+        }
+    }
 }
