@@ -129,6 +129,13 @@ namespace ZalviRo.Wms.Data.Tests
             pick.updatePartBulkPickStatus("P1", b, Picking.WaveCandidate, Picking.Op);
             Assert.Equal(1, new WmsOutPickRequest("P1").bulkPickState);
             Assert.Equal(new[] { 0, 1 }, new WmsOutPickRequest("P1").outDetails.Select(d => d.bulkPickState));
+
+            // a wave rule on line 4 lets in only the customers of that line
+            new WaveRule { type = (int)enumWaveRuleType.积货分拣, active = true, lineId = 4 }.Add();
+            Assert.Empty(pick.getRequests4PartWave((enumOutOrderType)0, a));
+            new TmsLineDetail { lineId = 4, custId = "C1" }.Add();
+            Assert.Single(pick.getRequests4PartWave((enumOutOrderType)0, a));
+            Assert.Single(pick.getRecords4PartWave((enumOutOrderType)0).Single().Rows);
         }
     }
     /// <summary>Closing the bulk picking of a wave, and whether a new wave may start.</summary>
