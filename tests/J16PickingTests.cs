@@ -415,6 +415,8 @@ namespace ZalviRo.Wms.Data.Tests
             lines[0].updateErpSaleDetail_deng(false);
             Assert.Equal((true, true), (new Erp_sale_d(line).liangdeng, new Erp_sale_d(line).dengmie));
             Assert.Empty(Picking.Rows(lines[0].QueryByName("x").Tables[0]));
+            new WmsGoods { goodsId = "G1" }.Add();
+            Assert.Equal(("G1", "L1", 1), (lines[0].goods.goodsId, lines[0].location.locationId, lines[0].location.volType));
 
             Assert.Equal(1, new WmsOutPick().removeRequest("SO1"));
             Assert.Equal(1, new WmsOutPick().QueryCount());
