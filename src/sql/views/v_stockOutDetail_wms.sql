@@ -1,5 +1,5 @@
--- The out details in the WMS (rows become WmsOutDetail).
 CREATE VIEW v_stockOutDetail_wms AS
-SELECT d.*
+SELECT d.*, r.pickOrderNo
 FROM t_wmsOutDetail d
+LEFT JOIN t_wmsOutRequest r ON r.orderNo = d.orderNo
 GO
