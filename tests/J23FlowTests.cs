@@ -16,8 +16,9 @@ namespace ZalviRo.Wms.Data.Tests
         [Fact]
         public void Flow_tasks_show_in_the_task_list_and_todays_sums()
         {
-            var zhang = new Employee { em_name = "张三", em_dept = "3" };   // works in partition 3
+            var zhang = new Employee { em_name = "张三", em_dept = "1" };
             zhang.Add();
+            new RoleEmp { re_employee = zhang.ID, warehouse = 3 }.Add();   // works in partition 3
             new WmsFlow { task = "K1", flowNo = "B01", orderNo = "O1", type = 1, typeName = "拣货", taskPartion = 3, taskCnt = 4, operater = zhang.ID }.Add();
             new WmsFlow { task = "K2", flowNo = "B01", orderNo = "O1", type = 1, typeName = "拣货", taskPartion = 3, taskCnt = 2, operater = zhang.ID }.Add();
             new WmsFlow { task = "K3", flowNo = "B02", orderNo = "O2", type = 2, typeName = "上架", taskPartion = 4, taskCnt = 5, operater = 99 }.Add();

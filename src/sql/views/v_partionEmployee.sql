@@ -1,6 +1,6 @@
 CREATE VIEW v_partionEmployee AS
-SELECT de.de_dept AS partion, de.de_employee AS empId, e.em_name
-FROM T_DEPTEMP de
-LEFT JOIN t_Employee e ON e.ID = de.de_employee
-WHERE de.dr = 1
+SELECT re.warehouse AS partion, re.re_employee AS empId, e.em_name
+FROM t_RoleEmp re
+LEFT JOIN t_Employee e ON e.ID = re.re_employee
+WHERE re.dr = 1
 GO
