@@ -12,6 +12,14 @@ namespace ZalviRo.wms.Data.Model
             Authority tmpObj=(Authority)this.modelObj;
             switch (_cust_op_flag)
             {
+                case 99:
+                    _strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM T_AUTHORITY  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    _strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+                    _strSql += ";SELECT COUNT(*) FROM T_AUTHORITY  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+                    sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+                    break;
                 case 100:               /*按名称查询权限*/
                     _strSql = @"SELECT * FROM T_AUTHORITY WHERE AUTH_NAME = @AUNAME";
                     sqlCmd.CommandText = _strSql;

@@ -24,6 +24,14 @@ namespace ZalviRo.wms.Data.Model
             Department tmpObj = (Department )modelObj;
             switch (_cust_op_flag)
             {
+                case 99:
+                    _strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM T_DEPARTMENT  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    _strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+                    _strSql += ";SELECT COUNT(*) FROM T_DEPARTMENT  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+                    sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+                    break;
                 case 100:
                     _strSql = "SELECT * FROM T_DEPARTMENT WHERE DEP_NAME = @DEPNAME";
 

@@ -184,6 +184,14 @@ namespace ZalviRo.wms.Data.Model
             DeptEmp tmpObj = (DeptEmp)modelObj; ;
             switch (_cust_op_flag)
             {
+                case enumCUST_OP_FLAG.CUST_OP_FLAG_99:
+                    _strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM T_DEPTEMP  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    _strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+                    _strSql += ";SELECT COUNT(*) FROM T_DEPTEMP  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+                    sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+                    break;
                 case enumCUST_OP_FLAG.CUST_OP_FLAG_100:
                     _strSql = "UPDATE T_DEPTEMP SET DR=0 WHERE DE_EMPLOYEE=@EMPID AND DR=1";
                     sqlCmd.CommandText = _strSql;

@@ -280,6 +280,17 @@ namespace ZalviRo.wms.Data.Model {
 			// Parameters are added after CommandText is set. The set of parameters depends on the
 			// same _op_flag, so the two must stay in step.
 			fillParameters(oraCmd, tmpObj);
+			switch (_cust_op_flag)
+			{
+				case 99:
+					_strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM T_ERPGOODS  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+					_strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+					_strSql += ";SELECT COUNT(*) FROM T_ERPGOODS  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+					oraCmd.CommandText = _strSql;
+					oraCmd.Parameters.AddWithValue("@START", _rownumStart);
+					oraCmd.Parameters.AddWithValue("@END", _rownumEnd);
+					break;
+			}
 		}
 
 		//根据不为null的数据项生成插入的sql指令字段部分1

@@ -16,6 +16,14 @@ namespace ZalviRo.wms.Data.Model
 
             switch (_cust_op_flag)
             {
+                case 99:
+                    _strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM t_Filesmgr  WHERE DR = 1 " + oj.CmdParameters[0].ToString();
+                    _strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+                    _strSql += ";SELECT COUNT(*) FROM t_Filesmgr  WHERE DR = 1 " + oj.CmdParameters[0].ToString();
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+                    sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+                    break;
                 case (int)ImpOperTypes.cUserDefine1:
                     _strSql = "SELECT * FROM t_Filesmgr WHERE File_Project = @prjID AND DR=1";
 

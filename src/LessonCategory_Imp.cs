@@ -184,6 +184,14 @@ namespace ZalviRo.wms.Data.Model
             LessonCategory tmpObj = (LessonCategory)modelObj; ;
             switch (_cust_op_flag)
             {
+                case enumCUST_OP_FLAG.CUST_OP_FLAG_99:
+                    _strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM T_LESSONCATEGORY  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    _strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+                    _strSql += ";SELECT COUNT(*) FROM T_LESSONCATEGORY  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+                    sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+                    break;
                 case enumCUST_OP_FLAG.CUST_OP_FLAG_100:
                     _strSql = "SELECT * FROM T_LESSON WHERE LE_CATEGORY = @CAT AND DR=1";
                     sqlCmd.CommandText = _strSql;

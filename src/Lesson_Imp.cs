@@ -15,6 +15,14 @@ namespace ZalviRo.wms.Data.Model
             Lesson tmpObj = (Lesson)modelObj;
             switch (_cust_op_flag)
             {
+                case (int)DBOP.Search:
+                    _strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM T_LESSON  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    _strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+                    _strSql += ";SELECT COUNT(*) FROM T_LESSON  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+                    sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+                    break;
                 case (int)DBOP.Custom1:
                     _strSql = "SELECT * FROM T_LESSON WHERE LE_CATEGORY = @CAT AND DR=1";
                     sqlCmd.CommandText = _strSql;

@@ -14,6 +14,14 @@ namespace ZalviRo.wms.Data.Model  {
 			
 			//ADO.Net Data provider行为控制
 			switch(_cust_op_flag) {
+			case 99:
+				_strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM T_NODE  WHERE DR = 1 " + modelObj.CmdParameters[0].ToString();
+				_strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+				_strSql += ";SELECT COUNT(*) FROM T_NODE  WHERE DR = 1 " + modelObj.CmdParameters[0].ToString();
+				sqlCmd.CommandText = _strSql;
+				sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+				sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+				break;
 			// Returns the nodes with the given flag together with every node whose parent has that
 			// flag. UNION drops rows that match both halves.
 			case 400:

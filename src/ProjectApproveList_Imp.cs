@@ -24,6 +24,14 @@ namespace ZalviRo.wms.Data.Model
             ProjectApproveList tmpObj = (ProjectApproveList)modelObj;
             switch (_cust_op_flag)
             {
+                case 99:
+                    _strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM t_ProjectApproveList  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    _strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+                    _strSql += ";SELECT COUNT(*) FROM t_ProjectApproveList  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+                    sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+                    break;
                     //按照id查询数据操作
                 case 100:
                     _strSql = "SELECT PA.*,EMP.EM_NAME,DEPT.DEP_NAME FROM t_ProjectApproveList PA " +

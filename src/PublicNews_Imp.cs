@@ -14,6 +14,14 @@ using ZalviRo.Utils;
 			PublicNews tmpObj = (PublicNews)modelObj;
 			switch (_cust_op_flag)
 			{
+                case 99:
+                    _strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM T_PUBLICNEWS  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    _strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+                    _strSql += ";SELECT COUNT(*) FROM T_PUBLICNEWS  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+                    sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+                    break;
                 case 100:
                     _strSql = "SELECT * FROM T_PUBLICNEWS WHERE news_authority = @AUTH order by create_time desc";
                     sqlCmd.CommandText = _strSql;

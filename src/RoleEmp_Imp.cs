@@ -22,6 +22,14 @@ namespace ZalviRo.wms.Data.Model
             switch (_cust_op_flag)
             {
 
+                case 99:
+                    _strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM T_ROLEEMP  WHERE DR = 1 " + modelData.CmdParameters[0].ToString();
+                    _strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+                    _strSql += ";SELECT COUNT(*) FROM T_ROLEEMP  WHERE DR = 1 " + modelData.CmdParameters[0].ToString();
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+                    sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+                    break;
                 case (int)OpType.CustQuery:
                     // This soft-deletes every live assignment of the role in CmdParameters[0] by
                     // setting DR to 0.

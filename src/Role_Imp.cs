@@ -179,6 +179,14 @@ namespace ZalviRo.wms.Data.Model
             Role tmpObj = (Role)modelObj;
             switch (_cust_op_flag)
             {
+                case (int)DBOP.Search:
+                    _strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM t_Role  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    _strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+                    _strSql += ";SELECT COUNT(*) FROM t_Role  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+                    sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+                    break;
                 case (int)DBOP.Custom1:
                     _strSql = "SELECT * FROM t_Role WHERE ROLE_NAME = @NAME";
                     sqlCmd.CommandText = _strSql;

@@ -138,6 +138,17 @@ namespace ZalviRo.wms.Data.Model
             oraCmd.CommandText = _strSql;
             //填充参数化数据
             fillParameters(oraCmd, tmpObj);
+            switch (_cust_op_flag)
+            {
+                case (byte)enumDFlag.根据条件查询带条数:
+                    _strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM T_WMSOUTBOX  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    _strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+                    _strSql += ";SELECT COUNT(*) FROM T_WMSOUTBOX  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+                    oraCmd.CommandText = _strSql;
+                    oraCmd.Parameters.AddWithValue("@START", _rownumStart);
+                    oraCmd.Parameters.AddWithValue("@END", _rownumEnd);
+                    break;
+            }
         }
 
         // 填充命令的参数

@@ -15,6 +15,14 @@ namespace ZalviRo.wms.Data.Model
             WmsOutDetail o_Obj = (WmsOutDetail)this.modelObj;
             switch (_cust_op_flag)
             {
+                case 99:
+                    this._strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM t_wmsOutDetail  WHERE DR = 1 " + o_Obj.CmdParameters[0].ToString();
+                    this._strSql = "SELECT * FROM (" + this._strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+                    this._strSql += ";SELECT COUNT(*) FROM t_wmsOutDetail  WHERE DR = 1 " + o_Obj.CmdParameters[0].ToString();
+                    sqlCmd.CommandText = this._strSql;
+                    sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+                    sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+                    break;
                 case 100://根据Name获取model
                     this._strSql = "SELECT * FROM t_wmsOutDetail WHERE NAME = @NAME";
                     sqlCmd.CommandText = this._strSql;

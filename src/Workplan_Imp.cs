@@ -15,6 +15,14 @@ using ZalviRo.Utils;
 			Workplan tmpObj = (Workplan)modelObj;
 			switch (_cust_op_flag)
 			{
+				case 99:
+					_strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM T_WORKPLAN  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+					_strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+					_strSql += ";SELECT COUNT(*) FROM T_WORKPLAN  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
+					sqlCmd.CommandText = _strSql;
+					sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+					sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+					break;
 				case 100:
 					// Only non-deleted plans and details are returned (DR=1 on both tables).
 					_strSql = "SELECT * FROM T_WORKPLAN WP INNER JOIN T_WORKPLANDETAIL WD ON WP.ID = WD.WPD_WORKPLAN " +

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using Xunit;
@@ -8,13 +9,20 @@ using ZalviRo.wms.Data.Model;
 
 namespace ZalviRo.Wms.Data.Tests
 {
-    /// <summary>J0 across every model class that maps a table: add, load by ID, update, count, delete.</summary>
+    /// <summary>J0 across every model class that maps a table: add, query by condition, load by ID, update, count, delete.</summary>
     public class ModelsTests : IClassFixture<Database>
     {
         // Model classes of src/ that are not tested here, and why.
         static readonly Dictionary<Type, string> LeftOut = new()
         {
             [typeof(Setup)] = "maps no table",
+        };
+        // Models whose Query(condition) (case 99) does not read every row of their table by ID, and why.
+        static readonly Dictionary<Type, string> QueryLeftOut = new()
+        {
+            [typeof(Erp_purch_d)] = "v_purch_d joins the line's order",
+            [typeof(WmsOutPickPort)] = "v_stockOutBatchPickDetail joins the pick request",
+            [typeof(WmsStock)] = "v_stockGoods joins the location",
         };
 
         public static IEnumerable<object[]> Models()
@@ -36,6 +44,12 @@ namespace ZalviRo.Wms.Data.Tests
             int id = model.Add();
             Assert.True(id > 0);
             Assert.Equal(before + 1, model.QueryCount());
+            if (!QueryLeftOut.ContainsKey(type))
+            {
+                var found = model.Query(" and ID = " + id);
+                Assert.Equal(id, Convert.ToInt32(Assert.Single(found.Tables[0].Rows.Cast<DataRow>())["ID"]));
+                Assert.Equal(1, Convert.ToInt32(found.Tables[1].Rows[0][0]));
+            }
 
             var loaded = Load(type, id);
             Same(model, loaded, columns);
