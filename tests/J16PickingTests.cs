@@ -311,7 +311,7 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(new[] { "L1", "L2" }, Picking.Rows(rep).Select(r => r["货位"].ToString()));
             Assert.Empty(Picking.Rows(pick.getBatchPickOrderRepDetail("F8", (enumOutOrderType)3, enumPickState.拣货任务未授权, "", 0)));
             Assert.Empty(Picking.Rows(pick.getBatchPickOrderRepDetail("", (enumOutOrderType)3, enumPickState.拣货任务未授权, DateTime.Today.AddDays(1).ToShortDateString(), 0)));
-            Assert.Empty(Picking.Rows(pick.getBatchPickDetails(enumPickState.拣货任务未授权)).Where(r => r["pickOrderNo"].ToString() == "R1"));
+            Assert.DoesNotContain(Picking.Rows(pick.getBatchPickDetails(enumPickState.拣货任务未授权)), r => r["pickOrderNo"].ToString() == "R1");
         }
     }
     /// <summary>Building a wave: the tasks and orders a wave rule lets in, and the tasks of a wave.</summary>
