@@ -53,6 +53,7 @@ namespace ZalviRo.Wms.Data.Tests
 
         public static DataRow[] Rows(DataTable t) => t.Rows.Cast<DataRow>().ToArray();
         public static int Int(object v) => Convert.ToInt32(v);
+        public static int[] Ids(DataTable t) => Rows(t).Select(r => Int(r["ID"])).ToArray();
     }
 
     /// <summary>J16: pick requests from outbound requests, their details and port tasks, and the picking states.</summary>
@@ -95,7 +96,6 @@ namespace ZalviRo.Wms.Data.Tests
     /// <summary>Partition waves: parts are t_node children of the flag-2005 node; a part with lit labels is busy.</summary>
     public class J16PartitionWaveTests : IClassFixture<Database>
     {
-        static int[] Ids(DataTable t) => Picking.Rows(t).Select(r => Picking.Int(r["ID"])).ToArray();
 
         [Fact]
         public void Partition_waves_leave_out_busy_parts_and_start_only_the_details_of_one_part()
@@ -108,19 +108,19 @@ namespace ZalviRo.Wms.Data.Tests
             var (pick, details) = Picking.Order("SO1", "P1", 2, state: (int)enumOutStockRequestStatus.复核中);
             int r1 = new WmsStockRecord { orderNo = "P1", locationId = "L1", partion = a, goodsId = "G1", count = 1 }.Add();
             int r2 = new WmsStockRecord { orderNo = "P1", locationId = "L2", partion = b, goodsId = "G2", count = 2 }.Add();
-            Assert.Equal(new[] { a, b }, Ids(pick.getFreeParts()));
-            Assert.Equal(new[] { a, b }, Ids(pick.getPartsFinishIds()));
-            Assert.Equal(new[] { a, b }, Ids(pick.getLightPartions()));
+            Assert.Equal(new[] { a, b }, Picking.Ids(pick.getFreeParts()));
+            Assert.Equal(new[] { a, b }, Picking.Ids(pick.getPartsFinishIds()));
+            Assert.Equal(new[] { a, b }, Picking.Ids(pick.getLightPartions()));
             Assert.Equal(new[] { r1, r2 }, pick.getRequests4PartWave((enumOutOrderType)0).Select(r => r.ID));
 
             // part b lights a label for its record: b is busy
             new WmsOutPickLable_tmp { pickOrderNo = "P1", orderDetailId = details[1], recordId = r2, partion = b, count = 2, locationId = "L2" }.Add();
-            Assert.Equal(new[] { a }, Ids(pick.getFreeParts()));
+            Assert.Equal(new[] { a }, Picking.Ids(pick.getFreeParts()));
             Assert.Equal(new[] { r1 }, pick.getRequests4PartWave((enumOutOrderType)0, a).Select(r => r.ID));
             Assert.Equal(new[] { r1 }, pick.getRequests4PartWave((enumOutOrderType)0).Select(r => r.ID));
             Assert.Empty(pick.getRequests4PartWave((enumOutOrderType)1, a));
-            Assert.Equal(new[] { r1 }, Ids(pick.getRecords4PartWave((enumOutOrderType)0).Single()));
-            Assert.Equal(new[] { r1 }, Ids(pick.getRecords4PickOrder("P1", 0)));
+            Assert.Equal(new[] { r1 }, Picking.Ids(pick.getRecords4PartWave((enumOutOrderType)0).Single()));
+            Assert.Equal(new[] { r1 }, Picking.Ids(pick.getRecords4PickOrder("P1", 0)));
             Assert.Empty(Picking.Rows(pick.getRecords4PickOrder("P1", b)));
             Assert.Single(Picking.Rows(pick.getOrderPickList("P1", b)));
             Assert.Empty(Picking.Rows(pick.getOrderPickList("P1", a)));
@@ -317,7 +317,6 @@ namespace ZalviRo.Wms.Data.Tests
     /// <summary>Building a wave: the tasks and orders a wave rule lets in, and the tasks of a wave.</summary>
     public class J16NewWaveTests : IClassFixture<Database>
     {
-        static int[] Ids(DataTable t) => Picking.Rows(t).Select(r => Picking.Int(r["ID"])).ToArray();
 
         [Fact]
         public void A_wave_rule_line_keeps_other_customers_out_of_the_new_wave()
@@ -341,15 +340,15 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Single(Picking.Rows(port.getNewPickTasks(new WaveRule { type = 1, lineId = 4 })));
 
             // P1's tasks go into wave W1 as job J1
-            var p1 = Ids(port.getPickDetails("P1"));
+            var p1 = Picking.Ids(port.getPickDetails("P1"));
             foreach (int id in p1) new WmsOutPickPort(id) { waveOrder = "W1", jobNo = "J1" }.Update();
             var page = port.getWaveDetails("W1", 1, 1);
             Assert.Equal((1, 2), (page.Tables[0].Rows.Count, Picking.Int(page.Tables[1].Rows[0][0])));
-            Assert.Equal(p1, Ids(port.getWaveDetails("W1")));
+            Assert.Equal(p1, Picking.Ids(port.getWaveDetails("W1")));
             Assert.Equal(2, port.getPickInfo("W1").Rows.Count);
             Assert.Empty(Picking.Rows(port.getPickInfo("W1", 1)));
             Assert.Equal(2, Picking.Int(port.getPickSummary("W1", 0).Rows.Cast<DataRow>().Single()["taskCnt"]));
-            Assert.Equal(p1, Ids(port.getPickTaskDetails("J1")));
+            Assert.Equal(p1, Picking.Ids(port.getPickTaskDetails("J1")));
             Assert.Equal(2, port.getPickDetailsCnt("", enumPickState.拣货任务未授权, false, "W1"));
             Assert.Equal(2, port.getPickDetailsCnt("", enumPickState.拣货任务未授权, false));
             Assert.Equal(2, port.getNewPickTasks(new WaveRule()).Rows.Count);

@@ -46,8 +46,8 @@ namespace ZalviRo.Wms.Data.Tests
             }
         }
 
-        static DataRow One(DataTable t) => Assert.Single(t.Rows.Cast<DataRow>());
-        static string[] Col(DataTable t, string c) => t.Rows.Cast<DataRow>().Select(r => r[c].ToString()).OrderBy(s => s).ToArray();
+        static DataRow One(DataTable t) => J23FlowTests.One(t);
+        static string[] Col(DataTable t, string c) => J23FlowTests.Col(t, c);
 
         [Fact]
         public void Transport_request_with_several_details_is_loaded_onto_a_vehicle()
