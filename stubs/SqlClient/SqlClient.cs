@@ -151,15 +151,16 @@ namespace System.Data.SqlClient
         private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, Dictionary<string, string>> Decls = new();
         private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, HashSet<string>> Params = new();
         private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> ViewUpdates = new();
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> Inserts = new();
         internal static void Forget(SqliteConnection c)
         {
             Dates.TryRemove(c.DataSource, out _);
-            foreach (var k in ViewUpdates.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) ViewUpdates.TryRemove(k, out _);
-            foreach (var k in Decls.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) Decls.TryRemove(k, out _);
-            foreach (var k in Params.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) Params.TryRemove(k, out _);
-            foreach (var k in Inserts.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) Inserts.TryRemove(k, out _);
+            Drop(ViewUpdates, c); Drop(Decls, c); Drop(Params, c); Drop(Inserts, c);
         }
-        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> Inserts = new();
+        private static void Drop<V>(System.Collections.Concurrent.ConcurrentDictionary<string, V> cache, SqliteConnection c)
+        {
+            foreach (var k in cache.Keys.Where(k => k.StartsWith(c.DataSource + "|"))) cache.TryRemove(k, out _);
+        }
         /// <summary>INSERT INTO t SELECT/VALUES without a column list: SQL Server supplies the values to the
         /// columns other than the identity one, SQLite to every column. The list of the others is added.</summary>
         internal static string SkipIdentity(SqliteConnection c, string text) =>
