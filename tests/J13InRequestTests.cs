@@ -25,7 +25,9 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(new[] { 10m, 20m, 30m }, details.Select(d => d.validCount));
             Assert.Equal(new object[] { "B-G1", 1, "6901", "H001", "Bayer" },
                 new object[] { details[0].batch, details[0].whType, details[0].barcode, details[0].regeditCode, details[0].manufacturer });
-            Assert.Equal(3, new Erp_purch().getRequestIn("PO1").Rows.Count);
+            DataTable inLines = new Erp_purch().getRequestIn("PO1");
+            Assert.Equal(3, inLines.Rows.Count);
+            Assert.Equal("Aspirin", inLines.Rows.Cast<DataRow>().Single(r => r["goodsId"].ToString() == "G1")["goodsName"]);
 
             // one put-away task per line, all under flow F1 of pre-arrival PRE1
             int[] ports = details.Select(d => new WmsInUpPort { orderNo = "PO1", detailId = d.ID, flowNo = "F1", jobNo = "J" + d.ID, inPreOrder = "PRE1",
@@ -36,8 +38,11 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(ports[1], Convert.ToInt32(port.getTaskDetail("J" + details[1].ID).Rows[0]["ID"]));
             Assert.Equal(3, request.getInPortDetails("F1").Rows.Count);
             Assert.Equal(ports[2], Convert.ToInt32(request.getInPortDetails(details[2].ID).Rows[0]["ID"]));
-            Assert.Equal(10m, Convert.ToDecimal(request.getInPortDetail(ports[0]).Rows[0]["validCount"]));
-            Assert.Equal(3, request.getPreValidResult4Wince("PRE1", "F1", 7).Rows.Count);
+            DataRow firstPort = request.getInPortDetail(ports[0]).Rows[0];
+            Assert.Equal((10m, "Aspirin"), (Convert.ToDecimal(firstPort["validCount"]), firstPort["goodsName"]));
+            DataTable onShelf = request.getPreValidResult4Wince("PRE1", "F1", 7);
+            Assert.Equal(3, onShelf.Rows.Count);
+            Assert.Equal("Aspirin", onShelf.Rows.Cast<DataRow>().Single(r => r["货位"].ToString() == "A-01-" + details[0].ID)["商品名称"]);
             Assert.Empty(request.getPreValidResult4Wince("PRE1", "", 8).Rows);
             Assert.False(port.isDoneByOrderNo("PO1"));
 

@@ -56,6 +56,7 @@ namespace ZalviRo.Wms.Data.Tests
             var req = new WmsOutRequest { operater = 7 };
             Assert.Equal(new[] { "S1", "S2" }, req.getLastSyncOrders().Rows.Cast<DataRow>().Select(r => r["orderNo"].ToString()).OrderBy(s => s));
             Assert.Equal(4 + 4 + 2, req.syncOutRequest());
+            Assert.Equal(2, req.getNewRequests().Tables[0].Rows.Count);
             Assert.Equal(2, erp.syncSaleOrdersAfter(enumOutStockRequestStatus.cStockingOut));
             Assert.Equal(1, new Erp_sale("S1").wms_state);
             Assert.Equal(2, req.autoApproveOutRequest(enumOutStockRequestStatus.cStockingOut));

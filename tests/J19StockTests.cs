@@ -123,6 +123,12 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(new[] { "A-03", "A-03" }, StockData.Column(stock.queryOtherSharingLocations(g1, 0, 5), "locationId"));
             g1.goodsType = 2;
             Assert.Empty(stock.queryOtherSharingLocations(g1, 0, 5).Rows);
+            // a location's use is the sum of its stocks: A-03 holds 15/40 + 5/40; 20/40 more fills it
+            Assert.Equal(0.5m, stock.getUsedPercent("A-03"));
+            int more = new WmsStock { skuId = 2, goodsId = "G2", batch = "C2", locationId = "A-03", count = 20 }.Add();
+            g1.goodsType = 1;
+            Assert.Empty(stock.queryOtherSharingLocations(g1, 0, 5).Rows);
+            new WmsStock(more).Delete();
         }
 
         [Fact]

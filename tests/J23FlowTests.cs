@@ -104,6 +104,10 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal("S2", first["lastOrderNo"].ToString());
             Assert.Equal(new DateTime(2024, 5, 2, 11, 0, 0), (DateTime)first["lastSyncTime"]);
             Assert.Equal("R1", new WmsSyncLog(other.ID).lastOrderNo);
+            // no time given: SQL Server stores '' in a datetime as 1900-01-01, and the log stays readable
+            new WmsSyncLog { type = 2, lastOrderNo = "R2" }.AddLog();
+            var noTime = new WmsSyncLog(other.ID);
+            Assert.Equal(("R2", new DateTime(1900, 1, 1)), (noTime.lastOrderNo, DateTime.Parse(noTime.lastSyncTime)));
             Assert.Empty(other.QueryByName("S2").Tables[0].Rows);   // the log has no names
         }
     }

@@ -1463,7 +1463,7 @@ CREATE TABLE t_wmsOutRequest (
     remark nvarchar(500) NULL,
     orderDate datetime NULL,
     dueDate datetime NULL,
-    state int NULL,
+    state int NULL DEFAULT 0,
     isMergable bit NULL,
     priority int NULL,
     pickgroup int NULL,

@@ -82,11 +82,12 @@ namespace System.Data.SqlClient
                 if (p.Value == null)
                     throw new InvalidOperationException($"The parameterized query '{CommandText}' expects the parameter '{name}', which was not supplied.");
                 object v = p.Value;
-                if (v is string str && str.Length > 0)
+                if (v is string str)
                 {
-                    // a text bound to a datetime column is converted to a date, as SQL Server does
+                    // a text bound to a datetime column is converted to a date, as SQL Server does (an empty text is 1900-01-01)
                     dateParams ??= Schema.DateParameters(_conn.Inner, text);
-                    if (dateParams.Contains(name) && TryParseDate(str, out var d)) v = d;
+                    if (dateParams.Contains(name) && str.Trim().Length == 0) v = new DateTime(1900, 1, 1);
+                    else if (dateParams.Contains(name) && TryParseDate(str, out var d)) v = d;
                 }
                 c.Parameters.Add(new SqliteParameter(name, ToSqliteValue(v)));
             }
