@@ -67,8 +67,7 @@ namespace ZalviRo.wms.Data.Model
         public int updatePickStatus(string pickOrderNo,enumOutStockRequestStatus rstateNew)
         {
             WmsOutRequest rmodel = new WmsOutRequest();
-            // The lookup reads this instance's pickOrder property, not the pickOrderNo argument.
-            DataTable dt = rmodel.getRequestByPickOrder(pickOrder);
+            DataTable dt = rmodel.getRequestByPickOrder(pickOrderNo);
             string s = "";
             foreach (DataRow dr in dt.Rows)
             {

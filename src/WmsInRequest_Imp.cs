@@ -70,7 +70,7 @@ internal class WmsInRequest_Imp : ZalviRo.wms.Data.Model.WmsInRequest_base_Imp {
 					sqlCmd.Parameters.AddWithValue("@orderNo", tmpObj.CmdParameters[0]);
 					break;
 				case 700:
-					_strSql = "DELETE FROM T_WMSINREQUESTDETAIL WHERE  ORDERNO =@ORDERNO  ; DELETE FROM T_WMSINREQUEST WHERE ORDERNO =@ORDERNO";
+					_strSql = "DELETE FROM T_WMSINUPPORT WHERE  ORDERNO =@ORDERNO  ; DELETE FROM T_WMSINREQUESTDETAIL WHERE  ORDERNO =@ORDERNO  ; DELETE FROM T_WMSINREQUEST WHERE ORDERNO =@ORDERNO";
 					sqlCmd.CommandText = _strSql;
 					sqlCmd.Parameters.AddWithValue("@ORDERNO", tmpObj.CmdParameters[0]);
 					break;

@@ -177,6 +177,7 @@ namespace ZalviRo.wms.Data.Model
                         updateValidPickingStatus(model.color, model.elabId, model.elabAddress);
                     }
                 }
+                cmdParameters[0] = 1;
                 CustOper(710);
             }
             else
@@ -215,6 +216,8 @@ namespace ZalviRo.wms.Data.Model
                         updateValidPickingStatus(model.color, model.elabId, model.elabAddress);
                     }
                 }
+                cmdParameters[0] = 1;
+                cmdParameters[1] = part;
                 CustOper(711);
             }
             else

@@ -219,7 +219,8 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.CommandText = _strSql;
                     break;
                 case 901:
-                    _strSql = "SELECT elabid as ele_lab_id,elabAddress as ele_address,port,count as pick_count,count - pickCount as send_count, color ,partion as ele_order ,state FROM [t_wmsOutPickLable_tmp] a  where partion=4  order by port,partion";
+                    _strSql = "SELECT elabid as ele_lab_id,elabAddress as ele_address,port,count as pick_count,count - pickCount as send_count, color ,partion as ele_order ,state FROM [t_wmsOutPickLable_tmp] a  where  state =@state and partion=4  order by port,partion";
+                    sqlCmd.Parameters.AddWithValue("@state", obj.CmdParameters[0]);
                     sqlCmd.CommandText = _strSql;
                     break;
                 case 902:

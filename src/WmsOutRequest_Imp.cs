@@ -377,7 +377,7 @@ namespace ZalviRo.wms.Data.Model
                                   +" and requestState =@orderState1 "
                                   +" and state =@detailState ";
 
-                _strSql +=  "; update t_wmsOutRequest set state= @orderState2 ,pickOrderNo =@pickOrderNo where pickgroup =@pickGroup and pickStartOn =@pickStartOn and duedate =@dueDate ";
+                _strSql +=  "; update t_wmsOutRequest set state= @orderState2 ,pickOrderNo =@pickOrderNo where pickgroup =@pickGroup and pickStartOn =@pickStartOn and duedate =@dueDate and state =@orderState1 ";
 
 
                 sqlCmd.Parameters.AddWithValue("@pickGroup", vModel.CmdParameters[0]);

@@ -35,11 +35,12 @@ namespace ZalviRo.wms.Data.Model {
 		}
 
 		/// <summary>
-		/// Reuses query 100 with slots 0 and 1; slot 2 keeps any value set earlier.
+		/// Reuses query 100 with slots 0 and 1, and no SKU in slot 2: every item counted on the location.
 		/// </summary>
 		public DataTable getPandianItem(string orderNo,string locationId) {
 			cmdParameters[0] = orderNo;
 			cmdParameters[1] = locationId;
+			cmdParameters[2] = null;
 			// Only the first result set is returned.
 			return CustQuery(100).Tables[0];
 		}

@@ -29,11 +29,14 @@ namespace ZalviRo.wms.Data.Model
                    
                     _strSql = "SELECT * FROM t_wmsStockPandianResult" +
                                 " WHERE orderNo = @orderNo and locationId =@locationId" ;
-                    _strSql += " and skuId =@skuId" ;
+                    if (tmpObj.CmdParameters[2] != null)
+                    {
+                        _strSql += " and skuId =@skuId" ;
+                        sqlCmd.Parameters.AddWithValue("@skuId", tmpObj.CmdParameters[2]);
+                    }
                     sqlCmd.CommandText = this._strSql;
                     sqlCmd.Parameters.AddWithValue("@orderNo", tmpObj.CmdParameters[0]);
                     sqlCmd.Parameters.AddWithValue("@locationId", tmpObj.CmdParameters[1]);
-                    sqlCmd.Parameters.AddWithValue("@skuId", tmpObj.CmdParameters[2]);
                     
                     break;
                

@@ -519,9 +519,13 @@ namespace ZalviRo.wms.Data.Model
                 case 1400://播种异常
                     {
                         _strSql = "SELECT * FROM v_stockOutValidationException where bulkPickState =" + Convert.ToInt32(ZalviRo.Utils.enumBulkPickState.播种中) + "";
-                        _strSql += " and desk=@desk  order by waveOrder desc";
+                        if (m.CmdParameters[0] != null)
+                        {
+                            _strSql += " and desk=@desk";
+                            sqlCmd.Parameters.AddWithValue("@desk", m.CmdParameters[0]);
+                        }
+                        _strSql += "  order by waveOrder desc";
                         sqlCmd.CommandText = _strSql;
-                        sqlCmd.Parameters.AddWithValue("@desk", m.CmdParameters[0]);
                     }
                     break;
                 case 1500://获取常规波次未分拣订单明细

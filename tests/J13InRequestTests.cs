@@ -78,9 +78,11 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(3, request.getInvalidInRequestDetail("PO7").Tables[0].Rows.Count);
             Assert.Empty(request.getInvalidInRequestDetail("PO5").Tables[0].Rows);
 
-            // a deleted request goes with its lines and is imported again
+            // a deleted request goes with its lines and its put-away tasks, and is imported again
+            new WmsInUpPort { orderNo = "PO5", flowNo = "F5", state = 1 }.Add();
             Assert.True(request.deleteRequest("PO5"));
             Assert.Empty(request.getRequestDetail("PO5").Tables[0].Rows);
+            Assert.Empty(request.getInPortDetails("F5").Rows);
             Assert.False(request.deleteRequest("PO5"));
             Assert.Equal(3, request.syncInRequest());
         }

@@ -115,6 +115,9 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(3, req.getSeedsDetail(11).Rows.Count);
             Assert.Equal("P1", Assert.Single(req.getSeedsDetailByGoods("G2").Rows.Cast<DataRow>())["orderNo"]);
 
+            // a request of the group not yet on the wall stays out of the pick order
+            J15.Request("P4", "C4", enumOutStockRequestStatus.cStockingOut, "2030-01-02", ("G1", 11, 2));
+            J15.Sale("P4", "C");
             Assert.Equal(2 + 2, req.groupPickStart(3, 8, "2030-01-02", "PK1", 9));
             DataTable picks = new WmsOutPickDetail().Query().Tables[0];
             Assert.Equal((8m, "PK1", 9), (Convert.ToDecimal(J15.Row(picks, "goodsId", "G1")["count"]), J15.Row(picks, "goodsId", "G1")["pickOrderNo"], Convert.ToInt32(J15.Row(picks, "goodsId", "G1")["operater"])));
@@ -122,9 +125,10 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(new[] { "P1", "P2" }, started.Rows.Cast<DataRow>().Select(r => r["orderNo"].ToString()).OrderBy(s => s));
             Assert.All(started.Rows.Cast<DataRow>(), r => Assert.Equal((int)OutOrderState.OP_PICK_PROC, Convert.ToInt32(r["state"])));
             Assert.Equal(sowing, (enumOutStockRequestStatus)new WmsOutRequest("P3").state);
+            Assert.Equal((enumOutStockRequestStatus.cStockingOut, ""), ((enumOutStockRequestStatus)new WmsOutRequest("P4").state, new WmsOutRequest("P4").pickOrderNo));
 
             // the ERP sales of the pick order's requests get its number and state
-            Assert.Equal(2, new Erp_sale { pickOrder = "PK1" }.updatePickStatus("PK1", enumOutStockRequestStatus.拣货完成));
+            Assert.Equal(2, new Erp_sale().updatePickStatus("PK1", enumOutStockRequestStatus.拣货完成));
             var p1 = new Erp_sale("P1");
             Assert.Equal(("PK1", 3), (p1.pickOrder, p1.wms_state));
             Assert.Equal("", new Erp_sale("P3").pickOrder);

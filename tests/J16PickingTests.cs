@@ -227,6 +227,7 @@ namespace ZalviRo.Wms.Data.Tests
             g2.Update();
             Assert.Single(Picking.Rows(pick.getBulkValidationExceptionSolutions(2).Tables[0]));
             Assert.Empty(Picking.Rows(pick.getBulkValidationExceptionSolutions(1).Tables[0]));
+            Assert.Single(Picking.Rows(pick.getBulkValidationExceptionSolutions().Tables[0]));   // no desk: every desk
 
             // a partition copy; checked rows beyond the keeping days are dropped
             Assert.Equal(2, pick.savePartionTempData4Validation("P1"));

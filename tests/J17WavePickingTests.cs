@@ -193,8 +193,10 @@ namespace ZalviRo.Wms.Data.Tests
             new WmsStockRecord { goodsId = "G2", locationId = "L2", countOuting = 1 }.Add();   // no order: no record written
             int plate = new WmsPlate { plateId = "3001", waveNo = "W1", state = 1 }.Add();
             int stock = new WmsStock { goodsId = "G1", locationId = "L1", count = 3, countOuting = 3 }.Add();
-            new WmsOutPickLable_tmp { pickOrderNo = "P1", dpsOrder = "W1", color = 1, recordId = rec, count = 3, locationId = "L1", elabId = 1, elabAddress = 1, plate = "3001" }.Add();
-            new WmsOutPickLable_tmp { pickOrderNo = "P1", dpsOrder = "W1", color = 1, recordId = rec + 1, count = 1, locationId = "L2", elabId = 2, elabAddress = 1 }.Add();
+            new WmsOutPickLable_tmp { pickOrderNo = "P1", dpsOrder = "W1", color = 6, recordId = rec, count = 3, locationId = "L1", elabId = 1, elabAddress = 1, plate = "3001" }.Add();
+            new WmsOutPickLable_tmp { pickOrderNo = "P1", dpsOrder = "W1", color = 6, recordId = rec + 1, count = 1, locationId = "L2", elabId = 2, elabAddress = 1 }.Add();
+            // partly picked: the loop leaves it unplayed, the forced finish closes it as picked (state 1)
+            new WmsOutPickLable_tmp { pickOrderNo = "P1", dpsOrder = "W1", color = 6, count = 2, pickCount = 1, locationId = "L3", elabId = 3, elabAddress = 1 }.Add();
             WmsConstants.OUT_STOCK_PDA_SCAN = true;
             try { new WmsOutPickLable { operater = 9 }.finishCurrentPickingData(true); }
             finally { WmsConstants.OUT_STOCK_PDA_SCAN = false; }
@@ -204,7 +206,18 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(3, new WmsStockRecord().QueryCount());
             Assert.Equal(("", 0), (new WmsPlate(plate).waveNo, new WmsPlate(plate).state));
             Assert.Equal((0m, 3m), (new WmsStock(stock).countOuting, new WmsStock(stock).countOut));
-            Assert.Equal(new[] { 1m, 3m }, new WmsOutPickLable().getPickList((enumPickState)1).Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["pickCount"])).OrderBy(x => x));
+            Assert.Equal(new[] { 1m, 1m, 3m }, new WmsOutPickLable().getPickList((enumPickState)1).Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["pickCount"])).OrderBy(x => x));
+
+            // partition 4: the picked labels are listed alone, then the partition is closed by force into the archive
+            new WmsOutPickLable_tmp { pickOrderNo = "P2", dpsOrder = "W2", color = 6, count = 2, locationId = "L4", elabId = 4, elabAddress = 1, partion = 4 }.Add();
+            new WmsOutPickLable_tmp { pickOrderNo = "P2", dpsOrder = "W2", color = 6, count = 1, pickCount = 1, state = 1, locationId = "L5", elabId = 5, elabAddress = 1, partion = 4 }.Add();
+            var part = new WmsOutPickLable { operater = 9 };
+            Assert.Equal(5, Convert.ToInt32(Assert.Single(part.getPartPickedData((enumPickState)1).Tables[0].Rows.Cast<DataRow>())["ele_lab_id"]));
+            WmsConstants.OUT_STOCK_PDA_SCAN = true;
+            try { part.finishPartPickingData(4, true); }
+            finally { WmsConstants.OUT_STOCK_PDA_SCAN = false; }
+            Assert.Empty(new WmsOutPickLable_tmp().Query().Tables[0].Rows);
+            Assert.Equal(2, part.getPickListByOrder("P2").Tables[0].Rows.Count);
         }
     }
 }

@@ -25,8 +25,11 @@ namespace ZalviRo.Wms.Data.Tests
             new WmsStockPandianResult { orderNo = "PD1", locationId = "A-02", skuId = 1, skuCode = "SKU1", goodsId = "G1", batch = "B1", avCount = 40 }.Add();
             var item = new WmsStockPandianResult("PD1", "A-01", 1);
             Assert.Equal(7m, item.avCount);
-            // the SKU stays in slot 2 from the load
-            Assert.Single(item.getPandianItem("PD1", "A-02").Rows);
+            // every SKU counted on the location, on a new object and on one loaded by its SKU
+            new WmsStockPandianResult { orderNo = "PD2", locationId = "A-03", skuId = 2, goodsId = "G2", avCount = 15 }.Add();
+            new WmsStockPandianResult { orderNo = "PD2", locationId = "A-03", skuId = 3, goodsId = "G2", avCount = 5 }.Add();
+            Assert.Equal(2, new WmsStockPandianResult().getPandianItem("PD2", "A-03").Rows.Count);
+            Assert.Equal(2, item.getPandianItem("PD2", "A-03").Rows.Count);
 
             DataRow diff = (DataRow)Assert.Single(order.getPandianBanlanceDetail("PD1").Rows);
             Assert.Equal(("A-01", -1m), (diff["locationId"].ToString(), System.Convert.ToDecimal(diff["diffCount"])));
