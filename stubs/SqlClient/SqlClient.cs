@@ -84,19 +84,22 @@ namespace System.Data.SqlClient
                 object v = p.Value;
                 if (v is string str)
                 {
-                    // a text bound to a datetime column is converted to a date, as SQL Server does (an empty text is 1900-01-01)
+                    // a text bound to a datetime column is converted to a date, as SQL Server does
                     dateParams ??= Schema.DateParameters(_conn.Inner, text);
-                    if (dateParams.Contains(name) && str.Trim().Length == 0) v = new DateTime(1900, 1, 1);
-                    else if (dateParams.Contains(name) && TryParseDate(str, out var d)) v = d;
+                    if (dateParams.Contains(name) && TryParseDate(str, out var d)) v = d;
                 }
                 c.Parameters.Add(new SqliteParameter(name, ToSqliteValue(v)));
             }
             return c;
         }
 
-        internal static bool TryParseDate(string s, out DateTime d) =>
-            DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out d)
-            || DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d);
+        internal static bool TryParseDate(string s, out DateTime d)
+        {
+            // SQL Server reads a blank text as its base date, 1900-01-01
+            if (s.Trim().Length == 0) { d = new DateTime(1900, 1, 1); return true; }
+            return DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out d)
+                || DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d);
+        }
 
         private static object ToSqliteValue(object v)
         {
