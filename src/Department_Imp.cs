@@ -93,7 +93,7 @@ namespace ZalviRo.wms.Data.Model
                     _strSql += " and exists(select 1 from T_DEPARTMENT where svradress =@svrAddress ";
                     _strSql += " and id = t.dep_mastdept)";
                     _strSql =
-                        " SELECT * FROM [t_Department] t where 1=1  and dep_type=2  and exists(select 1 from T_DEPARTMENT where svradress =@svrAddress and id = t.dep_mastdept)";
+                        " SELECT * FROM [t_Department] t where 1=1  and dep_type=@DEPTYPE  and exists(select 1 from T_DEPARTMENT where svradress =@svrAddress and id = t.dep_mastdept)";
 
                     sqlCmd.Parameters.AddWithValue("@svrAddress", tmpObj.CmdParameters[0]);
                     sqlCmd.Parameters.AddWithValue("@DEPTYPE", tmpObj.CmdParameters[1]);

@@ -125,6 +125,7 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(4, new Department().QuerywithMaster().Rows.Count);
             Assert.Equal(new object[] { hq.ToString() }, new Department().QueryDepts(boss).ToArray());
             Assert.Equal(new[] { "苏州仓" }, Staff.Col(new Department().getDepts("10.0.0.1", (enumDepartmentType)2), "dep_name"));
+            Assert.Equal(new[] { "无锡仓" }, Staff.Col(new Department().getDepts("10.0.0.1", (enumDepartmentType)1), "dep_name"));
 
             new Authority { auth_name = "资料", auth_publicInfomation = true, auth_uplevel = 0, auth_order = 2 }.Add();
             new Authority { auth_name = "系统", auth_public = true, auth_uplevel = 0, auth_order = 1 }.Add();
