@@ -691,10 +691,11 @@ namespace ZalviRo.Data.BaseObject
 
         public SqlDataReader GetDataReader()
         {
+            SqlConnection conn = null;
             try
             {
                 logSql();
-                SqlConnection conn = new DataAccess.Connection().getSqlCon(this.instance);
+                conn = new DataAccess.Connection().getSqlCon(this.instance);
                 _sqlCmd.Connection = conn;
                 // CloseConnection ties the connection to the reader, so the caller must close or
                 // dispose the reader to free the connection.
@@ -702,6 +703,10 @@ namespace ZalviRo.Data.BaseObject
             }
             catch (Exception e)
             {
+                if (conn != null)
+                {
+                    conn.Dispose();
+                }
                 closeConnection();
                 throw e;
             }
