@@ -26,7 +26,7 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.CommandText = _strSql;
                     break;
                 case (int)ImpOperTypes.cUserDefine1:
-                    _strSql = "SELECT * FROM t_Lot WHERE NAME = @NAME";
+                    _strSql = "SELECT * FROM t_Lot WHERE lotName = @NAME";
                     sqlCmd.CommandText = _strSql;
                     sqlCmd.Parameters.AddWithValue("@NAME", oj.CmdParameters[0]);
                     break;

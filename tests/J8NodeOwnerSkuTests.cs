@@ -59,6 +59,7 @@ namespace ZalviRo.Wms.Data.Tests
         {
             int lot = new Lot { lotName = "GSP" }.Add();
             int other = new Lot { lotName = "其他" }.Add();
+            Assert.Equal(lot, Convert.ToInt32(new Lot().QueryByName("GSP").Tables[0].Rows.Cast<DataRow>().Single()["ID"]));
             int made = new LotAtt { lotId = lot, attName = "生产日期" }.Add();
             int batch = new LotAtt { lotId = lot, attName = "厂家批次" }.Add();
             int owner = new LotAtt { lotId = lot, attName = "货主" }.Add();
