@@ -45,9 +45,9 @@ internal class TmsTranRequest_Imp : TmsTranRequest_base_Imp
                     _strSql = "SELECT *,ROW_NUMBER() OVER (ORDER BY LINEID ) as sortNo "
                     + " FROM v_tmsPickrequest  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
                     _strSql = "SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY LINEID ";
-                    _strSql += ";SELECT COUNT(*) FROM v_tmsPickrequest  WHERE 1 = 1 " + tmpObj.CmdParameters[0].ToString();
+                    _strSql += ";SELECT COUNT(*) FROM v_tmsPickrequest  WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
                     _strSql += ";SELECT sum([sumVol]) as sumVol ,sum(sumWeight) as sumWeight ,sum(boxCnt) as boxCnt,sum(bulkBox) as bulkBox,sum(bulkBag) as bulkBag "
-                        + " FROM [v_tmsPickrequest] WHERE 1 = 1 " + tmpObj.CmdParameters[0].ToString();
+                        + " FROM [v_tmsPickrequest] WHERE DR = 1 " + tmpObj.CmdParameters[0].ToString();
                     //设置参数
                     sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
                     sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);

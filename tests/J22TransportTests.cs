@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using Xunit;
+using ZalviRo.Data.DataAccess;
 using ZalviRo.Utils;
 using ZalviRo.wms.Data.Model;
 
@@ -103,6 +105,19 @@ namespace ZalviRo.Wms.Data.Tests
             DataSet line = req.queryPickRequests("LINEID = 7", 1, 10);
             Assert.Equal(new[] { "P1", "P2" }, Col(line.Tables[0], "pickOrderNo"));
             Assert.Equal(5, Convert.ToInt32(line.Tables[2].Rows[0]["boxCnt"]));
+
+            // a deleted request (DR = 0) is neither counted nor summed
+            int gone = new WmsOutPickRequest { pickOrderNo = "P0", boxCnt = 5 }.Add();
+            using (var conn = new SqlConnection(Connection.wmsConString()))
+            {
+                conn.Open();
+                var drop = new SqlCommand("UPDATE t_wmsOutPickRequest SET dr = 0 WHERE ID = @id", conn);
+                drop.Parameters.AddWithValue("@id", gone);
+                drop.ExecuteNonQuery();
+            }
+            all = req.queryPickRequests("", 1, 10);
+            Assert.Equal((3, 9), (Convert.ToInt32(all.Tables[1].Rows[0][0]), Convert.ToInt32(all.Tables[2].Rows[0]["boxCnt"])));
+            new WmsOutPickRequest(gone).Delete();
 
             // the same object runs the report query after the paging one
             Assert.Equal("SP1", One(req.queryPickRequests4Report("P1"))["orderNo"].ToString());
