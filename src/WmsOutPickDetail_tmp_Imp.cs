@@ -42,7 +42,7 @@ internal class WmsOutPickDetail_tmp_Imp : WmsOutPickDetail_tmp_base_Imp
                 }
             case 200:
                 {
-                    _strSql = " update [t_wmsOutPickDetail_tmp] set bulkPickState = @state , confirmedCount =  bulkCount  ,checkedBy =@checkedBy,checkedBy1=@checkedBy1,checkedTime=getdate()" +
+                    _strSql = " update [t_wmsOutPickDetail_tmp] set bulkPickState = @state , confirmedCount =  @seedsCount  ,checkedBy =@checkedBy,checkedBy1=@checkedBy1,checkedTime=getdate()" +
                                 "   where seedsPickNo = @seedsPickNo and seedsLabelId =@labId and goodsId =@goodsId and  batch =@batch   ";  //点击拣选结束，按钮状态
                     //设置参数
                     sqlCmd.Parameters.AddWithValue("@state", 6);

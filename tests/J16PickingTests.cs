@@ -228,6 +228,9 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Single(Picking.Rows(pick.getBulkValidationExceptionSolutions(2).Tables[0]));
             Assert.Empty(Picking.Rows(pick.getBulkValidationExceptionSolutions(1).Tables[0]));
             Assert.Single(Picking.Rows(pick.getBulkValidationExceptionSolutions().Tables[0]));   // no desk: every desk
+            // G2 seeded with one of its two: one is left to light
+            new WmsOutPickDetail_tmp().updateSeedingPickStatus("S1", "G2", "B1", 11, 0, 1, Picking.Op, Picking.Op);
+            Assert.Equal(1m, Convert.ToDecimal(Picking.Rows(pick.getSeedsLightData("S1", "G2", "B1").Tables[0]).Single()["send_count"]));
 
             // a partition copy; checked rows beyond the keeping days are dropped
             Assert.Equal(2, pick.savePartionTempData4Validation("P1"));
