@@ -173,6 +173,8 @@ namespace ZalviRo.wms.Data.Model
                 case 5:// 查询所有内容
                     _strSql = "SELECT * FROM dbo.T_WMSOUTPICKLABLE "
                      + " WHERE DR =1 ";
+                    if (rownumEnd > 0)// 分页查询
+                        _strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSOUTPICKLABLE WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
                     break;
                 case 7:// 自定义查询型一
                     _strSql = "SELECT * FROM dbo.T_WMSOUTPICKLABLE  "
