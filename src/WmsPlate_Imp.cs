@@ -51,7 +51,7 @@ namespace ZalviRo.wms.Data.Model
                     _strSql += ";";
                     _strSql += @"SELECT distinct dpsOrder as waveOrder ,color as desk  FROM  t_wmsOutPickLable_tmp "; //获得波次和分拣台 根据 批量拣货单
                     _strSql += ";";
-                    _strSql += @"SELECT   distinct waveOrder   ,desk  FROM  t_wmsOutPickDetail_tmp  a where not exists (select 1 from t_wmsPlate where a.waveOrder = waveOrder );";
+                    _strSql += @"SELECT   distinct waveOrder   ,desk  FROM  t_wmsOutPickDetail_tmp  a where not exists (select 1 from t_wmsPlate where a.waveOrder = waveNo );";
 
                     sqlCmd.CommandText = _strSql;
                     break;

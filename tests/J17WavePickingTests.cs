@@ -106,6 +106,10 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.False(req.canNewWave());
             DataRow plateWave = new WmsPlate().getPlateWaves().Tables[1].Rows[0];   // waves on the labels
             Assert.Equal("W1/4", plateWave["waveOrder"] + "/" + plateWave["desk"]);
+            int otherPlate = new WmsPlate { plateId = "3009", waveNo = "W9" }.Add();   // a plate of another wave
+            DataRow unplated = new WmsPlate().getPlateWaves().Tables[2].Rows.Cast<DataRow>().Single();   // waves with no plate yet
+            Assert.Equal("W1/4", unplated["waveOrder"] + "/" + unplated["desk"]);
+            new WmsPlate(otherPlate).Delete();
 
             // a label pressed with a count other than its own is not taken
             Assert.Equal(0, lable.updatePickingStatus(Desk, 1, 1, 5m));
