@@ -177,7 +177,7 @@ namespace ZalviRo.wms.Data.Model
                         _strSql += " and batch = @batch ";
                         sqlCmd.Parameters.AddWithValue("@batch", _ObjModel.CmdParameters[2]);
                     }
-                    _strSql += " and avCount > 0 and (state !=@state1 or state !=@state2) and  whType =@whType  ORDER BY productDate,batch,createtime";
+                    _strSql += " and avCount > 0 and (state =@state1 or state =@state2) and  whType =@whType  ORDER BY productDate,batch,createtime";
                     sqlCmd.CommandText = _strSql;
                     sqlCmd.Parameters.AddWithValue("@goodsId", _ObjModel.CmdParameters[0]);
                     sqlCmd.Parameters.AddWithValue("@whType", _ObjModel.CmdParameters[3]);

@@ -79,6 +79,7 @@ namespace ZalviRo.Wms.Data.Tests
             new WmsStock { goodsId = "K1", skuId = 1, batch = "B1", locationId = "K-BOX", count = 20, productDate = "2024-01-01" }.Add();
             new WmsStock { goodsId = "K1", skuId = 2, batch = "B2", locationId = "K-BULK", count = 5, productDate = "2024-02-01" }.Add();
             new WmsStock { goodsId = "K1", skuId = 2, batch = "B2", locationId = "K-OTHER", count = 7 }.Add();
+            new WmsStock { goodsId = "K1", skuId = 1, batch = "B1", locationId = "K-BOX", count = 4, state = 2 }.Add();   // neither in stock nor alert: left out
 
             var all = new WmsGoods("K1", 0, "");
             Assert.Equal((33m, 13m, 20m, 12m), (all.stockSumCount, all.stockBulkCount, all.stockBatch1Count, all.stockBulkAvCount));
