@@ -31,6 +31,7 @@ namespace ZalviRo.Data.BaseObject
         }
         public BaseModel(DataRow dr)
         {
+            getImp();
             getModel(dr);
         }
         public BaseModel(SqlConnection _Conn)
