@@ -253,6 +253,8 @@ namespace ZalviRo.wms.Data.Model {
 			{
  				// Ops 5, 7, 8 and 9 all restrict to rows with DR = 1.
  				_strSql="SELECT * FROM dbo.T_ERPGOODS  WHERE DR =1 ";
+ 				if (rownumEnd > 0)
+ 					_strSql="SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_ERPGOODS WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
 			}
 			//返回表所有行
 			if (_op_flag == 7)

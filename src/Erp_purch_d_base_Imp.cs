@@ -237,6 +237,8 @@ namespace ZalviRo.wms.Data.Model
                 case 5:
                     _strSql = "SELECT * FROM dbo.T_ERP_PURCH_D " +
                               " WHERE DR =1 ";
+                    if (rownumEnd > 0)
+                        _strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_ERP_PURCH_D WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
                     break;
                 case 7:
                     _strSql = "SELECT * FROM dbo.T_ERP_PURCH_D " +

@@ -244,6 +244,8 @@ namespace ZalviRo.wms.Data.Model
 					// Returns only rows with DR = 1. The @START and @END parameters bound for this
 					// case are not referenced by this text.
 					_strSql = "SELECT * FROM dbo.T_ERP_RECEIVEVALIDDETAIL  WHERE DR =1 ";
+					if (rownumEnd > 0)
+						_strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_ERP_RECEIVEVALIDDETAIL WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
 					break;
 				#endregion
 

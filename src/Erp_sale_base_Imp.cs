@@ -265,6 +265,8 @@ namespace ZalviRo.wms.Data.Model
 
                 case 5:
                     this._strSql = "SELECT * FROM dbo.T_ERP_SALE  WHERE DR =1 ";
+                    if (rownumEnd > 0)
+                        this._strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_ERP_SALE WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
                     break;
 
                 case 7:

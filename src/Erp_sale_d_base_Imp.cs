@@ -271,6 +271,8 @@ namespace ZalviRo.wms.Data.Model {
                 case ControlFlag.CF_SELECT_ALL:
 
                     _strSql = @"SELECT * FROM dbo.T_ERP_SALE_D  WHERE DR =1 ";
+                    if (rownumEnd > 0)
+                        _strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_ERP_SALE_D WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
 
                     break;
                 case ControlFlag.CF_SELECT_ALL_COUNT:

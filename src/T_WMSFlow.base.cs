@@ -159,6 +159,8 @@ namespace ZalviRo.wms.Data.Model
                 case (int)enumDBOption.OPGetObjectArray:
                     // Lists only rows whose DR flag is 1.
                     _strSql = "SELECT * FROM dbo.T_WMSFLOW  WHERE DR =1 ";
+                    if (rownumEnd > 0)
+                        _strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSFLOW WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
                     break;
                 case (int)enumDBOption.OPGetRowCount:
                     _strSql = "SELECT * FROM dbo.T_WMSFLOW   WHERE DR =1";

@@ -223,6 +223,8 @@ namespace ZalviRo.wms.Data.Model
                     break;
                 case OP_FIND_ALL:
                     _strSql = "SELECT * FROM dbo.T_WMSGOODS  WHERE DR =1 ";
+                    if (rownumEnd > 0)
+                        _strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSGOODS WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
                     break;
                 case OP_FIND_ALL_COUNTS:
                     // Two statements in one command. The caller receives the rows first and the

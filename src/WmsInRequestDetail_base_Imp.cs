@@ -224,6 +224,8 @@ namespace ZalviRo.wms.Data.Model
 					// Rows with DR = 1 are the ones treated as active by every list, max and count
 					// query here.
 					_strSql = "SELECT * FROM dbo.T_WMSINREQUESTDETAIL  WHERE DR =1 ";
+					if (rownumEnd > 0)
+						_strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSINREQUESTDETAIL WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
                     break;
 			case 7:	// findAll
 					_strSql = "SELECT * FROM dbo.T_WMSINREQUESTDETAIL   WHERE DR =1";

@@ -146,6 +146,8 @@ internal class WmsOrderDetail_base_Imp:ZalviRo.Data.BaseObject.BaseModel_Imp
           break;
         case 5:   
           _strSql = @"SELECT * FROM dbo.T_WMSORDERDETAIL  WHERE DR =1 ";
+          if (rownumEnd > 0)
+            _strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSORDERDETAIL WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
           break;
         case 7:  // 查询当期数据表所有数据
           _strSql = "SELECT * FROM dbo.T_WMSORDERDETAIL   WHERE DR =1";

@@ -97,6 +97,8 @@ namespace ZalviRo.wms.Data.Model {
                     break;
                 case (Int32)DbHelper.OP_FLAG.QUERY:
                     _strSql = @"SELECT * FROM dbo.T_WMSOUTDESK  WHERE DR =1 ";
+                    if (rownumEnd > 0)
+                        _strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSOUTDESK WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
                     break;
                 case (Int32)DbHelper.OP_FLAG.QUERY_PAGING:
                     _strSql = @"SELECT * FROM dbo.T_WMSOUTDESK   WHERE DR =1";

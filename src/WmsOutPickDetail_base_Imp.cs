@@ -166,6 +166,8 @@ namespace ZalviRo.wms.Data.Model
                         // The DR = 1 filter is applied here, and the same filter appears in the
                         // count and MAX queries below.
                         _strSql = "SELECT * FROM dbo.T_WMSOUTPICKDETAIL  WHERE DR =1 ";
+                        if (rownumEnd > 0)
+                            _strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSOUTPICKDETAIL WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
                         break;
                     }
                 case 7: //查询全部，返回表和记录总数

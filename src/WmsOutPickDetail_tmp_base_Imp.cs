@@ -311,6 +311,8 @@ namespace ZalviRo.wms.Data.Model
                 case FrameworkParams.flag_findAll: 
                     // The list, page, max-id and count queries all see only rows with DR = 1.
                     _strSql = "SELECT * FROM dbo.T_WMSOUTPICKDETAIL_TMP  WHERE DR =1 ";
+                    if (rownumEnd > 0)
+                        _strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSOUTPICKDETAIL_TMP WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
                     break;
                 case FrameworkParams.flag_findPagination:  
 					// This returns two result sets in one batch: the rows first, then the total

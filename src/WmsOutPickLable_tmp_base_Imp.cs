@@ -163,6 +163,8 @@ namespace ZalviRo.wms.Data.Model
                 // in fillParameters are not referenced by this text.
                 case 5://SelectList
                     _strSql = "SELECT * FROM dbo.T_WMSOUTPICKLABLE_TMP  WHERE DR =1 ";
+                    if (rownumEnd > 0)
+                        _strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSOUTPICKLABLE_TMP WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
                     break;
                 // Returns two result sets in one batch: the rows, then their count under the same
                 // DR = 1 filter.

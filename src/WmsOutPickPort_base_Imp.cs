@@ -219,6 +219,8 @@ namespace ZalviRo.wms.Data.Model
 					break;
 				case 5:
 					_strSql = "SELECT * FROM dbo.T_WMSOUTPICKPORT  WHERE DR =1 ";
+					if (rownumEnd > 0)
+						_strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSOUTPICKPORT WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
 					break;
 				// Returns two result sets, the rows and then their count, both restricted to DR =
 				// 1.

@@ -374,6 +374,8 @@ namespace ZalviRo.wms.Data.Model
 						// Query, PageQuery, GetMaxId and GetCount only see rows with DR = 1. Load
 						// and Delete match on ID alone, whatever the DR value.
 						_strSql = @"SELECT * FROM dbo.T_WMSOUTPICKREQUEST  WHERE DR =1 ";
+						if (rownumEnd > 0)
+							_strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSOUTPICKREQUEST WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
 						break;
 					}
 					case enumDbOpType.PageQuery:

@@ -135,6 +135,8 @@ namespace ZalviRo.wms.Data.Model
 				//查询T_WMSOUTREQUESTDETAIL的所有数据
 				case 5:
 					_strSql = @"SELECT * FROM dbo.T_WMSOUTREQUESTDETAIL  WHERE DR =1 ";
+					if (rownumEnd > 0)
+						_strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSOUTREQUESTDETAIL WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
 					break;
 				case 7:
 					_strSql = @"SELECT * FROM dbo.T_WMSOUTREQUESTDETAIL   WHERE DR =1";

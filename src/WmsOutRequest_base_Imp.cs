@@ -237,6 +237,8 @@ namespace ZalviRo.wms.Data.Model
 					// The listing, paging, max-id and count queries only see rows with DR = 1.
 					// VIEW_ONE and DELETE match by ID alone, whatever DR holds.
 					_strSql = @"SELECT * FROM dbo.T_WMSOUTREQUEST  WHERE DR =1 ";
+					if (rownumEnd > 0)
+						_strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSOUTREQUEST WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
                     break;
 				case (int)OP_FLAG.VIEW_PAGE:
 					_strSql = @"SELECT * FROM dbo.T_WMSOUTREQUEST   WHERE DR =1";

@@ -154,6 +154,8 @@ namespace ZalviRo.wms.Data.Model
                 //LOAD ALL FOR LIST
                 case OP_LOADALL:
                     _strSql = @"SELECT * FROM dbo.T_WMSPLATE  WHERE DR =1 ";
+                    if (rownumEnd > 0)
+                        _strSql = "SELECT * FROM (SELECT *, ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo FROM dbo.T_WMSPLATE WHERE DR =1 )AS SORTEDTB WHERE DR =1 AND sortNo BETWEEN @START AND @END";
                     break;
 				//LOAD ALL
                 case OP_LOADALL_NOPAGE:

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Xunit;
 using ZalviRo.wms.Data.Model;
 
@@ -26,6 +27,8 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(12.5m, new WmsGoods(id).bigCount);
 
             Assert.Equal(2, loaded.Query().Tables[0].Rows.Count);
+            loaded.rownumStart = 2; loaded.rownumEnd = 2;   // one page of one row, newest first
+            Assert.Equal("G001", Assert.Single(loaded.Query().Tables[0].Rows.Cast<DataRow>())["goodsId"]);
             DataSet actived = loaded.QueryActived();
             Assert.Equal(2, actived.Tables[0].Rows.Count);
             Assert.Equal(2, Convert.ToInt32(actived.Tables[1].Rows[0][0]));
