@@ -27,7 +27,7 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.CommandText = _strSql;
                     break;
                 case (byte)enumDFlag.根据NAME查询:
-                    _strSql = "SELECT * FROM t_erp_customer WHERE NAME = @NAME";
+                    _strSql = "SELECT * FROM t_erp_customer WHERE custName = @NAME";
                     sqlCmd.CommandText = _strSql;
                     sqlCmd.Parameters.AddWithValue("@NAME", obj.CmdParameters[0]);
                     break;

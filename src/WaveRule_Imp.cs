@@ -34,7 +34,7 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.CommandText = _strSql;
                     break;
                 case 100: //根据名称获取波次
-                    _strSql = "SELECT * FROM t_WaveRule WHERE NAME = @NAME";
+                    _strSql = "SELECT * FROM t_WaveRule WHERE ruleName = @NAME";
                     sqlCmd.CommandText = _strSql;
                     sqlCmd.Parameters.AddWithValue("@NAME", tmpObj.CmdParameters[0]);
                     break;

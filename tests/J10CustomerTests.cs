@@ -18,6 +18,7 @@ namespace ZalviRo.Wms.Data.Tests
             int first = new Customer { customerId = "C1", pickGroup = 9 }.Add();
 
             var customer = new Customer();
+            Assert.Equal("C1", new Erp_customer().QueryByName("仁济医院").Tables[0].Rows.Cast<DataRow>().Single()["custId"]);
             Assert.Equal(2, customer.synCustomer());
             Assert.Equal(0, customer.synCustomer());
             DataRow[] rows = customer.Query(" and custName like '%医院%'").Tables[0].Rows.Cast<DataRow>().ToArray();
@@ -36,9 +37,9 @@ namespace ZalviRo.Wms.Data.Tests
         [Fact]
         public void Lookups_by_name_run_on_each_table()
         {
-            // QueryByName filters on a NAME column that no model writes: it runs, and finds nothing.
+            // QueryByName filters on a NAME column that no model writes (Erp_bussinessDoc and Lot: on their
+            // own name column, and no such row is here): it runs, and finds nothing.
             Assert.Empty(new Customer().QueryByName("仁济医院").Tables[0].Rows);
-            Assert.Empty(new Erp_customer().QueryByName("仁济医院").Tables[0].Rows);
             Assert.Empty(new Erp_bussinessDoc().QueryByName("华东医药").Tables[0].Rows);
             Assert.Empty(new Lot().QueryByName("GSP").Tables[0].Rows);
             Assert.Empty(new SkuValue().QueryByName("B1").Tables[0].Rows);

@@ -41,6 +41,7 @@ namespace ZalviRo.Wms.Data.Tests
             new GoodsBarCode { goodsId = "G1", barcode = "6901" }.Add();
             var purch = new Erp_purch("PO1");
             Assert.Equal("V01", purch.vender);
+            Assert.Equal("V01", new Erp_bussinessDoc().QueryByName("V01 Pharma").Tables[0].Rows.Cast<DataRow>().Single()["businessId"]);
             Assert.Equal(3, purch.queryPurchDetail("PO1").Rows.Count);
 
             // pre-arrival of two lines, posted under one pre-arrival number and shipment

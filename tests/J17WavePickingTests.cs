@@ -17,6 +17,7 @@ namespace ZalviRo.Wms.Data.Tests
             int b = new WaveRule { ruleName = "业务员", sales = "张三", type = (int)enumWaveRuleType.积货分拣 }.Add();
             new WaveRule { ruleName = "出库", type = (int)enumWaveRuleType.cWaveRuleOut }.Add();
             var rules = new WaveRule();
+            Assert.Equal(a, Convert.ToInt32(rules.QueryByName("线路3").Tables[0].Rows.Cast<DataRow>().Single()["ID"]));
             Assert.True(rules.setCurrentRule(b, 15, (int)enumWaveRuleType.积货分拣, 7));
             WaveRule current = rules.getCurrentActiveRule(enumWaveRuleType.积货分拣);
             Assert.Equal((b, 15, "张三", 7), (current.ID, current.interval, current.sales, current.operater));
