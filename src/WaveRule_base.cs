@@ -1,175 +1,153 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-
-using Utils;
-using ZalviRo.Data;
-using ZalviRo.Data.BaseObject;
 using ZalviRo.Utils;
+using ZalviRo.Data.BaseObject;
 
 namespace ZalviRo.wms.Data.Model
 {
-    /// <summary>
-    /// 数据访问类:WaveRule
-    /// </summary>
     [Serializable]
-     public class WaveRule_base : BaseModel
+    public class WaveRule_base : BaseModel
     {
-        public enum fields
-        {
-            name,
-            description,
-            num,
-            expireTime,
-            raw,
-            combin,
-            active,
-            activeManner,
-            activeTime,
-            finished,
-            strategy,
-            whType,
-            warehouse,
-            type,
-            cspId
-        }
-        #region Model
-        internal string _name = string.Empty;
-        internal string _description = string.Empty;
-        internal int _num;
-        internal int _expireTime;
-        internal decimal _raw;
-        internal decimal _combin;
-        internal int _active;
-        internal int _activeManner;
-        internal int _activeTime;
-        internal int _finished;
-        internal int _strategy;
-        internal int _whType;
-        internal string _warehouse = string.Empty;
-        internal int _type;
-        internal string _cspId = string.Empty;
-        internal string _createtime = string.Empty;
+        #region fields
+        internal Int32 _lineId;
+        internal String _ruleName = String.Empty;
+        internal String _sales = String.Empty;
+        internal String _owner = String.Empty;
+        internal Int32 _type;
+        internal Boolean _active;
+        internal Int32 _interval;
+        internal String _createtime = String.Empty;
 
-        #endregion Model
-		
-		#region constructor
-		
-		public WaveRule_base() : base() {}
-        public WaveRule_base(int id) : base(id) {}
-		public WaveRule_base(DataRow dr):base(dr){}
-        public WaveRule_base(SqlConnection _Conn) : base(_Conn) { }
-		#endregion
-		
-		#region method
-		/// <summary>
-		/// 得到一个对象实体
-		/// </summary>
-		protected override void getImp(){
-			model_imp = new WaveRule_base_Imp();
-		}
-		#endregion
+        #endregion
+        #region construct
+        public WaveRule_base() { }
 
-        #region public Propertys
-        public string name
+        public WaveRule_base(int id)
         {
-            get { return _name; }
-            set { _name = value; }
+            _id = id;
+            getModel();
+
         }
-        public string description
+
+        public WaveRule_base(DataRow dr)
         {
-            get { return _description; }
-            set { _description = value; }
+            getModel(dr);
         }
-        public int num
+
+        public WaveRule_base(SqlConnection _Conn)
+            : base(_Conn)
         {
-            get { return _num; }
-            set { _num = value; }
         }
-        /// <summary>
-        /// 单位为分钟转化为秒来使用
-        /// </summary>
-        public int expireTime
+
+        protected override void getImp()
         {
-            get { return _expireTime; }
-            set { _expireTime = value; }
+            model_imp = new Data.Model.WaveRule_base_Imp();
         }
-        public decimal raw
+
+        #endregion
+
+        #region properties
+        public String ruleName
         {
-            get { return _raw; }
-            set { _raw = value; }
+            get { return _ruleName; }
+            set
+            {
+                _ruleName = value;
+            }
         }
-        public decimal combin
+        public Int32 lineId
         {
-            get { return _combin; }
-            set { _combin = value; }
+            get { return _lineId; }
+            set
+            {
+                _lineId = value;
+            }
         }
-        public int active
+
+        public String sales
         {
-            get { return _active; }
-            set { _active = value; }
+            get { return _sales; }
+            set
+            {
+                _sales = value;
+            }
         }
-        public int activeManner
+        public String owner
         {
-            get { return _activeManner; }
-            set { _activeManner = value; }
+            get { return _owner; }
+            set
+            {
+                _owner = value;
+            }
         }
-        /// <summary>
-        /// 单位为分钟转换为秒使用
-        /// </summary>
-        public int activeTime
-        {
-            get { return _activeTime; }
-            set { _activeTime = value; }
-        }
-        public int finished
-        {
-            get { return _finished; }
-            set { _finished = value; }
-        }
-        public int strategy
-        {
-            get { return _strategy; }
-            set { _strategy = value; }
-        }
-        public int whType
-        {
-            get { return _whType; }
-            set { _whType = value; }
-        }
-        public string warehouse
-        {
-            get { return _warehouse; }
-            set { _warehouse = value; }
-        }
-        public int type
+        public Int32 type
         {
             get { return _type; }
-            set { _type = value; }
+            set
+            {
+                _type = value;
+            }
         }
-        public string cspId
+        public Boolean active
         {
-            get { return _cspId; }
-            set { _cspId = value; }
+            get { return _active; }
+            set
+            {
+                _active = value;
+            }
         }
-        public int operater
+        public Int32 interval
         {
-            get { return _operater; }
-            set { _operater = value; }
+            get { return _interval; }
+            set
+            {
+                _interval = value;
+            }
         }
-        public string lastmodified
+        public Int32 operater
+        {
+            get
+            {
+                return _operater;
+            }
+            set
+            {
+                _operater = value;
+            }
+        }
+        public String lastmodified
         {
             get { return _lastmodified; }
         }
-        public string createtime
+        public String createtime
         {
             get { return _createtime; }
-            set { _createtime = value; }
+            set
+            {
+                _createtime = value;
+            }
         }
-        public bool dr
+        public Boolean dr
         {
-            get { return _dr; }
+            get
+            {
+                return _dr;
+            }
         }
         #endregion
+
+
+        public enum fields
+        {
+            ruleName,
+            lineId,
+            sales,
+            owner,
+            type,
+            active,
+            interval,
+            operater,
+        }
     }
 }

@@ -1,268 +1,194 @@
 using System;
 using System.Data.SqlClient;
-using ZalviRo.Utils;
-using ZalviRo.Data.BaseFact;
-using ZalviRo.Data.CustomBaseFact;
-using ZalviRo.Utils.DataFilter;
-using ZalviRo.Data.DataFilter;
-using ZalviRo.wms.Utils;
+using System.Data.Common;
+
 namespace ZalviRo.wms.Data.Model
 {
-     [Serializable]
-     partial class WmsFlow_base_Imp : ZalviRo.Data.CustomBaseFact.BaseModel_Imp_Cust
-     {
-         protected override void CmdPrepare(SqlCommand sqlCmd)
-         {
-             base.CmdPrepare(sqlCmd);
-             wms.Data.Model.WmsFlow_base tmpModelobj = ((wms.Data.Model.WmsFlow_base)(this.modelObj));
-             switch (this._cust_op_flag)
-             {
-                 case SYS_OP_SMP_CustInsert:
-                     this._strSql = "INSERT INTO t_FlowOrder ("
- + " task "
- + "," + " flowNo "
- + "," + " orderNo "
- + "," + " type "
- + "," + " state "
- + "," + " fromPartion "
- + "," + " toPartion "
- + "," + " fromLocationId "
- + "," + " toLocationId "
- + "," + " taskPartion "
- + "," + " owner "
- + "," + " taskCnt "
- + "," + " finishedCnt "
- + "," + " progress "
- + ") VALUES ("
- + " @task"
- + ",@flowNo"
- + ",@orderNo"
- + ",@type"
- + ",@state"
- + ",@fromPartion"
- + ",@toPartion"
- + ",@fromLocationId"
- + ",@toLocationId"
- + ",@taskPartion"
- + ",@owner"
- + ",@taskCnt"
- + ",@finishedCnt"
- + ",@progress"
- + ");Select @@identity";
-                     break;
-                 case SYS_OP_SMP_CustUpdate:
-                     this._strSql = "UPDATE t_FlowOrder SET "
- + "  task =@task "
- + ", flowNo =@flowNo "
- + ", orderNo =@orderNo "
- + ", type =@type "
- + ", state =@state "
- + ", fromPartion =@fromPartion "
- + ", toPartion =@toPartion "
- + ", fromLocationId =@fromLocationId "
- + ", toLocationId =@toLocationId "
- + ", taskPartion =@taskPartion "
- + ", owner =@owner "
- + ", taskCnt =@taskCnt "
- + ", finishedCnt =@finishedCnt "
- + ", progress =@progress "
- + ", dr =@dr "
- + ", operater =@operater  "
-+ " where   id = @id and lastmodified=@lastmodified ";
-                     break;
-                 case SYS_OP_SMP_CustDelete:
-                     this._strSql = "UPDATE t_FlowOrder SET dr=0,"
-+ " operater =@operater  "
-+ " where   id = @id and lastmodified=@lastmodified ";
-                     break;
-                 case SYS_OP_SMP_getEntityByID:
-                     this._strSql = "SELECT "
- + " id "
- + ",task "
- + ",flowNo "
- + ",orderNo "
- + ",type "
- + ",state "
- + ",fromPartion "
- + ",toPartion "
- + ",fromLocationId "
- + ",toLocationId "
- + ",taskPartion "
- + ",owner "
- + ",taskCnt "
- + ",finishedCnt "
- + ",progress "
- + ",dr "
- + ",CONVERT(varchar(19),createtime,121) AS createtime "
- + ",CONVERT(varchar(19),lastmodified,121) AS lastmodified "
- + ",operater "
-+ "FROM t_FlowOrder WHERE id = @id";
-                     break;
-                 case 100:
-                     this._strSql = "SELECT * FROM t_FlowOrder WHERE flowNo =@landLocationId AND state=0";
-                     sqlCmd.Parameters.AddWithValue("@landLocationId", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 200:
-                     //修改数量
-                     this._strSql = "UPDATE t_FlowOrder SET finishedCnt=finishedCnt+1 WHERE flowNo =@flowNo ";
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 300:
-                     this._strSql = "UPDATE t_FlowOrder SET state=2  WHERE flowNo =@flowNo";
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 400:
-                     this._strSql = "SELECT * FROM t_FlowOrder WHERE dr=1  AND flowNo =@flowNo ";
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 500:
-                     this._strSql = "DELETE FROM t_FlowOrder WHERE flowNo =@flowNo";
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 600:
-                     this._strSql = "SELECT * FROM t_FlowOrder WHERE flowNo=@flowNo";
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 700:
-                     this._strSql = "SELECT * FROM v_allocDetail WHERE flowNo=@flowNo";
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 800:
-                     this._strSql = "SELECT * FROM v_taskInfo WHERE flowNo=@flowNo";
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 900:
-                     this._strSql = "UPDATE t_FlowOrder SET state=1,operater=@EM where flowNo=@flowNo";
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.Parameters.AddWithValue("@EM", tmpModelobj.CmdParameters[1]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 1000:
-                     this._strSql = "UPDATE t_FlowOrder SET state=1,operater=@EM where flowNo IN (SELECT flowNo from t_Alloc where orderNo =@orderNo)";
-                     sqlCmd.Parameters.AddWithValue("@orderNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.Parameters.AddWithValue("@EM", tmpModelobj.CmdParameters[1]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 1100:
-                     this._strSql = "UPDATE t_Alloc SET state=1  WHERE orderNo =@orderNo AND flowNo=@flowNo";
-                     sqlCmd.Parameters.AddWithValue("@orderNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[1]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 1200:
-                     this._strSql = "UPDATE t_Alloc SET state=1 WHERE orderNo =@orderNo AND state=0";
-                     sqlCmd.Parameters.AddWithValue("@orderNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 1300:
-                     this._strSql = "SELECT * FROM vw_report_taskflow_today";
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 1400:
-                     this._strSql = "SELECT * FROM vw_report_taskflowemp_today";
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 1500:
-                     this._strSql = "SELECT * FROM vw_report_locflow_today";
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 1600:
-                     this._strSql = "SELECT * FROM vw_report_taskflow_today;"
-                         + "SELECT * FROM vw_report_taskflowemp_today;"
-                         + "SELECT * FROM vw_report_locflow_today;"
-                         + "select * from vw_report_taskflow_rank";
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-             }
-         }
-     }
-     [Serializable]
-     partial class WmsFlow_Imp : WmsFlow_base_Imp
-     {
-         protected override void CmdPrepare(SqlCommand sqlCmd)
-         {
-             base.CmdPrepare(sqlCmd);
-             wms.Data.Model.WmsFlow tmpModelobj = ((wms.Data.Model.WmsFlow)(this.modelObj));
-             switch (_cust_op_flag)
-             {
-                 case 1100:
-                     this._strSql = " SELECT * FROM t_FlowOrder WHERE orderNo=@orderNo AND flowNo=@flowNo";
-                     sqlCmd.Parameters.AddWithValue("@orderNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[1]);
-                     sqlCmd.CommandText = _strSql;
-                     break;
-                 case 300:
-                     this._strSql = " SELECT * FROM v_flowinfo WHERE flowNo=@flowNo";
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 500:
-                     string where = " WHERE 1=1 ";
-                     if (int.Parse(tmpModelobj.CmdParameters[0].ToString()) != 5)
-                     {
-                         where += " AND state=@status ";
-                         sqlCmd.Parameters.AddWithValue("@status", tmpModelobj.CmdParameters[0]);
-                     }
-                     if (int.Parse(tmpModelobj.CmdParameters[3].ToString()) > 0)
-                     {
-                         where += " AND DATEDIFF(day,createtime,GETDATE())<@days ";
-                         sqlCmd.Parameters.AddWithValue("@days", tmpModelobj.CmdParameters[3]);
-                     }
-                     if (int.Parse(tmpModelobj.CmdParameters[1].ToString()) != 0)
-                     {
-                         where += " AND (toPartion=@partion OR toPartion IN (SELECT DISTINCT ID FROM dbo.fn_adm_all_son_locs(@partion) ))";
-                         sqlCmd.Parameters.AddWithValue("@partion", tmpModelobj.CmdParameters[1]);
-                     }
-                     if(int.Parse( tmpModelobj.CmdParameters[2].ToString()) >0)
-                     {
-                         where += " AND operater = @EMID";
-                         sqlCmd.Parameters.AddWithValue("@EMID", tmpModelobj.CmdParameters[2]);
-                     }
-                     this._strSql = "SELECT * FROM v_view_taskinfo "
-                     +where;                        
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 600:
-                     this._strSql = " SELECT * FROM v_view_taskDetail WHERE taskNo=@taskNo";
-                     sqlCmd.Parameters.AddWithValue("@taskNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 601:
-                     this._strSql = " SELECT * FROM V_VIEW_TASKDETAIL WHERE taskNo=@taskNo AND flowstate=0";
-                     sqlCmd.Parameters.AddWithValue("@taskNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 700:
-                     this._strSql = " SELECT * FROM v_view_taskdetail WHERE flowNo=@flowNo";
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 800:
-                     this._strSql = " SELECT * FROM v_view_taskinfo WHERE flowNo=@flowNo";
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = this._strSql;
-                     break;
-                 case 250:
-                     this._strSql = "SELECT * FROM T_FLOWORDER WHERE orderNo =@orderNo AND flowNo =@flowNo AND state=@status";
-                     sqlCmd.Parameters.AddWithValue("@flowNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.Parameters.AddWithValue("@orderNo", tmpModelobj.CmdParameters[1]);
-                     sqlCmd.Parameters.AddWithValue("@status", tmpModelobj.CmdParameters[2]);
-                     sqlCmd.CommandText = _strSql;
-                     break;
-                 case 260:
-                     this._strSql = "SELECT * FROM V_VIEW_TASKDETAIL WHERE taskNo =@taskNo ";                    
-                     sqlCmd.Parameters.AddWithValue("@taskNo", tmpModelobj.CmdParameters[0]);
-                     sqlCmd.CommandText = _strSql;
-                     break;
-             }
-         }
-     }
+	/// <summary>
+	/// t_wmsFlow表的映射,用于增创改查该表的记录
+	/// </summary>
+    [Serializable]
+    internal class WmsFlow_Imp : WmsFlow_base_Imp
+    {
+        protected override void CmdPrepare(SqlCommand sqlCmd)
+        {
+            base.CmdPrepare(sqlCmd);
+            WmsFlow _model = (WmsFlow)modelObj;
+
+            int state = 0;
+            int partion = 0;
+            int empId = 0;
+            int days=0;
+
+            switch (_cust_op_flag)
+            {
+                case 99://分页查询
+                    _strSql = @"SELECT *,ROW_NUMBER() OVER (ORDER BY ID DESC) as sortNo  FROM v_flowTasks  WHERE DR = 1 " + _model.CmdParameters[0];
+                    _strSql = @"SELECT * FROM (" + _strSql + " )AS SORTEDTB WHERE sortNo BETWEEN @START AND @END ORDER BY ID DESC";
+                    //总记录数
+                    this._strSql = this._strSql + @";SELECT COUNT(*) FROM t_wmsFlow  WHERE DR = 1 " + _model.CmdParameters[0];
+
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@START", _rownumStart);
+                    sqlCmd.Parameters.AddWithValue("@END", _rownumEnd);
+                    
+                    sqlCmd.CommandText = _strSql;
+                    break;
+                case 100:
+                    _strSql = @"SELECT * FROM t_wmsFlow WHERE NAME = @NAME";
+
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@NAME", _model.CmdParameters[0]);
+                    break;
+                case 200:
+                    _strSql = @"SELECT * FROM t_wmsFlow WHERE flowNo = @flowNo";
+
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@flowNo", _model.CmdParameters[0]);
+                    break;
+              
+                case 250:
+                    _strSql = @"SELECT * FROM t_wmsFlow WHERE flowNo = @flowNo and orderNo =@orderNo and state =@state";
+
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@flowNo", _model.CmdParameters[0]);
+                    sqlCmd.Parameters.AddWithValue("@orderNo", _model.CmdParameters[1]);
+                    sqlCmd.Parameters.AddWithValue("@state", _model.CmdParameters[2]);
+                    break;
+                case 260://根据任务编码查询record
+                    _strSql = @"SELECT * FROM t_wmsFlow WHERE task = @task ";
+
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@task", _model.CmdParameters[0]);
+                    break;
+                case 300:
+                    _strSql = @"SELECT * FROM v_wmsFlow WHERE [流水号] = @flowNo";
+
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@flowNo", _model.CmdParameters[0]);
+                    break;
+                case 400:
+                    _strSql = @"delete from t_wmsFlow where flowNo= @flowNo";
+
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@flowNo", _model.CmdParameters[0]);
+                    break;
+                case 500:
+                    _strSql = @" select top 100 * from [v_flowTask4Wince] f where 1=1 ";
+                    state = Convert.ToInt32(_model.cmdParameters[0]);
+                    partion = Convert.ToInt32(_model.cmdParameters[1]);
+                    empId = Convert.ToInt32(_model.cmdParameters[2]);
+					days=Convert.ToInt32(_model.cmdParameters[3]);
+					days=1000;
+                    if(state>=0 ){
+                        _strSql+=" and [state] =@state";
+                        sqlCmd.Parameters.AddWithValue("@state", state);
+
+                    }
+                    if(partion>0 ){
+                        _strSql +=" and taskPartion =@partion";
+                        sqlCmd.Parameters.AddWithValue("@partion", partion);
+                    }
+                    if(empId>0 ){
+                        _strSql+=" and exists(select 1 from v_partionEmployee where partion =f.taskPartion and empId=@emId)  ";
+                        sqlCmd.Parameters.AddWithValue("@emId", empId);
+                    }
+                    if (days > 0)
+                    {
+                        _strSql += " and createtime > getdate()-@days";
+                        sqlCmd.Parameters.AddWithValue("@days",days);
+                    }
+                    sqlCmd.CommandText= _strSql;
+                    break;
+				case 600:
+                    _strSql = @"select * from [v_flowTasksDetail] where jobNo= @jobNo";
+
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@jobNo", _model.CmdParameters[0]);
+					break;
+                case 601:
+                    _strSql = @"select * from [v_flowTasksDetail4Wince] where jobNo= @jobNo";
+
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@jobNo", _model.CmdParameters[0]);
+					break;
+                case 700:
+                    _strSql = @"select * from [v_flowTask4Wince] where 容器= @flowNo";
+
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@flowNo", _model.CmdParameters[0]);
+					break;
+                case 800:
+                    _strSql = @"SELECT * FROM t_wmsFlow WHERE task = @task ";
+
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@task", _model.CmdParameters[0]);
+                    break;
+                case 900://领取任务
+                    _strSql = @"update t_wmsFlow set owner=@owner ,state =@state where task =@taskNo";
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@taskNo", _model.CmdParameters[0]);
+                    sqlCmd.Parameters.AddWithValue("@owner", _model.CmdParameters[1]);
+                     sqlCmd.Parameters.AddWithValue("@state", 1);
+                    break;
+                case 1000://开始执行任务
+                    _strSql = @"update t_wmsFlow set state =@state where flowNo =@flowNo and orderNo=@orderNo and state=@preState";
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@orderNo", _model.CmdParameters[0]);
+                    sqlCmd.Parameters.AddWithValue("@flowNo", _model.CmdParameters[1]);
+                    sqlCmd.Parameters.AddWithValue("@state", 1);
+                     sqlCmd.Parameters.AddWithValue("@preState", 0);
+                    break;
+                case 1100://绑定容器领取任务-用于检测是否还有被锁定的任务
+                     _strSql = @"select 1 from t_wmsFlow where  orderNo=@orderNo and state =@state and flowNo =@flowNo";
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@orderNo", _model.CmdParameters[0]);
+                    sqlCmd.Parameters.AddWithValue("@flowNo", _model.CmdParameters[1]);
+
+                     sqlCmd.Parameters.AddWithValue("@state", 1);
+                    break;
+                case 1200://绑定容器领取任务-更新任务数据-UPDATE
+                    _strSql = @"update t_wmsFlow set state =@state where  orderNo=@orderNo and state=@preState";
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@orderNo", _model.CmdParameters[0]);
+                    sqlCmd.Parameters.AddWithValue("@state", 1);
+                    sqlCmd.Parameters.AddWithValue("@preState", 0);
+                    break;
+                case 1300://每天任务单数据统计
+                    _strSql = @"select * from [v_flowTaskTodaySum] order by taskCnt";
+                    sqlCmd.CommandText = _strSql;
+                    break;
+                case 1400://按人员当天统计'
+                    _strSql =
+                        @" SELECT  [operater] ,[taskCnt] ,isnull([em_name],operater) as emName FROM [v_flowTasksDetailTodaySum] order by taskCnt";
+                    sqlCmd.CommandText = _strSql;
+                    break;
+                case 1500://查询当天容器使用率
+                    _strSql =
+                        @" SELECT   [volType]  ,[usedCnt]  ,[totalCnt] FROM [wmsuzhou2].[dbo].[v_locationPercentDailySum] where voltype is not null order by totalCnt"
+                            ;
+                    sqlCmd.CommandText = _strSql;
+
+                    break;
+                case 1600://当天各项统计汇总
+                    _strSql =
+                        @"select * from [v_flowTaskTodaySum] order by taskCnt"
+                            ;
+                    _strSql +=
+                        @"; SELECT  [operater] ,[taskCnt] ,isnull([em_name],operater) as emName FROM [v_flowTasksDetailTodaySum] order by taskCnt"
+                            ;
+                    _strSql +=
+                        @"; SELECT   [volType] ,[usedCnt]  ,[totalCnt] ,[usedPercent] FROM  [v_locationPercentDailySum] where voltype is not null order by usedPercent desc";
+                    _strSql +=
+                       @"; SELECT  * FROM  [v_flowTaskTodaySumByState]  ";
+                     _strSql +=
+                       @"; SELECT  * FROM  [v_flowTasksPartSumToday]  ";
+                    sqlCmd.CommandText = _strSql;
+
+                    break;
+
+            }
+        }
+    }
+
 }

@@ -32,7 +32,7 @@ namespace ZalviRo.Utils
     // t_wmsStock.state/locState and t_wmsLocation.state: 0 = usable (WmsStock_Imp.cs:27, Wmslocation_Imp.cs:39).
     // 盘点锁定 = 2: states 0 and 1 still count as stock (WmsOutDetail_Imp.cs:27), a lock must not.
     public enum enumStockLocationState { normal = 0, 盘点锁定 = 2 }
-    // t_wmsFlow.state: startTask/startAllTask move a task from 0 to 1 (WmsFlow_Imp.2.cs:139-140,154-155), isStarted reads 1 (:148).
+    // t_wmsFlow.state: startTask/startAllTask move a task from 0 to 1 (WmsFlow_Imp.cs:139-140,154-155), isStarted reads 1 (:148).
     public enum enumFlowTaskStatus { 未开始 = 0, 已开始 = 1 }
     public enum enumDepartmentType { }
     // t_wmsStock.state: 0 = usable (WmsStock_Imp.cs:27); stock_alert keeps the next value, which WmsOutDetail_Imp.cs:27 still counts.
