@@ -394,13 +394,13 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Single(Picking.Rows(pick.getPickDetailBySeedsPickOrderNo("S1", 1).Tables[0]));
             Assert.Empty(Picking.Rows(pick.getPickDetailBySeedsPickOrderNo("S1", 2).Tables[0]));
             Assert.Equal("L1", pick.getPickDetail(rec).Rows[0]["locationId"]);
-            Assert.Single(Picking.Rows(pick.getBatchOutPickOrderPickDetails("P1", (enumOutStockRequestStatus)1, 0).Tables[0]));
+            Assert.Single(Picking.Rows(pick.getBatchOutPickOrderPickDetails("P1", enumOutStockRequestStatus.cStockingOut, 0).Tables[0]));
 
             // batch picking of the order
             Assert.Equal(3, pick.getBatchOutPickOrderDetails("P1", 0, 0).Tables[0].Rows.Count);
             Assert.Equal(4, pick.updateBatchPickStatus("P1", Picking.WaveCandidate, Picking.Op));
             Assert.Equal("P1", pick.getBatchOnlyRequests(Picking.WaveCandidate).Rows[0]["pickOrderNo"]);
-            Assert.Equal("P1", pick.getBatchOutPickOrders((enumOutStockRequestStatus)1, Picking.WaveCandidate, Picking.Picked).Tables[0].Rows.Cast<DataRow>().Single()["pickOrderNo"]);
+            Assert.Equal("P1", pick.getBatchOutPickOrders(enumOutStockRequestStatus.cStockingOut, Picking.WaveCandidate, Picking.Picked).Tables[0].Rows.Cast<DataRow>().Single()["pickOrderNo"]);
             Assert.Equal(3, pick.getRepRequestDetailsLessThan(Picking.Picked).Rows.Count);
             Assert.Empty(Picking.Rows(pick.getRepRequestDetailsLessThan()));
 
