@@ -49,7 +49,7 @@ namespace ZalviRo.wms.Data.Model
              }
          }
 
-         private static string addIdList(SqlCommand sqlCmd, object ids)
+         internal static string addIdList(SqlCommand sqlCmd, object ids)
          {
              var names = new List<string>();
              foreach (var part in Convert.ToString(ids).Trim().TrimStart('(').TrimEnd(')').Split(','))

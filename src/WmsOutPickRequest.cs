@@ -11,10 +11,10 @@ namespace ZalviRo.wms.Data.Model{
 	public class WmsOutPickRequest: WmsOutPickRequest_base
 	{
 		/// <summary>
-		/// Lazy cache for the detail rows; both outDetails and outDetailsMergedByOrderNo fill and
-		/// return this same list, so whichever property is read first decides its contents.
+		/// Lazy caches for the detail rows of outDetails and of outDetailsMergedByOrderNo.
 		/// </summary>
 		List<WmsOutPickDetail> _outDetails;
+		List<WmsOutPickDetail> _outDetailsMerged;
 		private string orderNo;
 
 		public WmsOutPickRequest(){}
@@ -74,8 +74,7 @@ namespace ZalviRo.wms.Data.Model{
 			return CustQuery(200);
 		}
 		/// <summary>
-		/// Uses query 210 rather than 200, but nothing in this class calls it;
-		/// outDetailsMergedByOrderNo still loads through getOutDetail.
+		/// Uses query 210 rather than 200; outDetailsMergedByOrderNo loads through it.
 		/// </summary>
 		public System.Data.DataSet getOutDetailMerged()
 		{
@@ -114,18 +113,16 @@ namespace ZalviRo.wms.Data.Model{
         {
             get
             {
-                // Shares _outDetails with outDetails, so reading either property first fills the
-                // list the other one returns, and both are filled by query 200.
-                if (_outDetails == null && !string.IsNullOrEmpty(this._pickOrderNo))
+                if (_outDetailsMerged == null && !string.IsNullOrEmpty(this._pickOrderNo))
                 {
-                    _outDetails = new List<WmsOutPickDetail>();
-                    var dt = this.getOutDetail().Tables[0];
+                    _outDetailsMerged = new List<WmsOutPickDetail>();
+                    var dt = this.getOutDetailMerged().Tables[0];
                     foreach (DataRow dr in dt.Rows)
                     {
-                        _outDetails.Add(new WmsOutPickDetail(dr));
+                        _outDetailsMerged.Add(new WmsOutPickDetail(dr));
                     }
                 }
-                return _outDetails;
+                return _outDetailsMerged;
             }
         }
 
@@ -595,8 +592,8 @@ namespace ZalviRo.wms.Data.Model{
         }
 
         /// <summary>
-        /// orders is passed through as one string; the result is true only when operation 2400
-        /// reports at least one affected row.
+        /// orders is a list such as ('P1','P2'), whose numbers operation 2400 binds as parameters;
+        /// the result is true only when it reports at least one affected row.
         /// </summary>
         public bool updatePriority(string orders, int priority, int operId)
         {

@@ -80,10 +80,10 @@ namespace ZalviRo.wms.Data.Model
                     {
                         _strSql = "SELECT  TOP (@cnt) *  FROM [t_wmsOutPickRequest] r   where   orderType =@orderType and state =@state and bulkPickState>-1";
                         WaveRule rule = (WaveRule)m.CmdParameters[2];
-                        if (rule.ID > 0)
+                        if (rule.lineId > 0)
                         {
                             _strSql += " and exists(select 1 from t_tmsLineDetail where custId =r.customerId and lineid =@lineId ) ";
-                            sqlCmd.Parameters.AddWithValue("@lineId", rule.ID);
+                            sqlCmd.Parameters.AddWithValue("@lineId", rule.lineId);
                         }
                         if (!String.IsNullOrEmpty(rule.sales))
                         {
@@ -259,11 +259,11 @@ namespace ZalviRo.wms.Data.Model
                     break;
                 case 401:
                     {//标签墙拣取任务结果（有效单明细数据）
-                        _strSql = "UPDATE t_wmsOutPickRequest SET bulkPickState =@bulkSTATE, waveEnd = getDate() ,operater =@operater,lastmodified = getdate()  WHERE WAVEORDER =@WAVEORDER;";
+                        _strSql = "UPDATE t_wmsOutPickRequest SET bulkPickState =@bulkSTATE, waveEnd = getDate() ,operater =@operater,lastmodified = getdate()  WHERE pickOrderNo =@pickOrderNo;";
                         _strSql += " UPDATE t_wmsOutPickDetail SET bulkPickState =@bulkSTATE ,operater =@operater,lastmodified = getdate() from t_wmsOutPickDetail a  WHERE exists(select 1 from t_wmsOutPickRequest b where a.pickOrderNo = b.pickOrderNo and b.pickOrderNo =@pickOrderNo);";
                         _strSql += " UPDATE t_wmsOutPickDetail SET state = @pickSTATE  ,operater =@operater,lastmodified = getdate() from t_wmsOutPickDetail a  WHERE exists(select 1 from t_wmsOutPickRequest b where a.pickOrderNo = b.pickOrderNo and b.pickOrderNo =@pickOrderNo ) and bulkcount =count;";
                         _strSql += "UPDATE t_wmsOutPickRequest SET state =@requestSTATE  ,operater =@operater,lastmodified = getdate()  WHERE pickOrderNo =@pickOrderNo and batchPickState in(-1,2);";
-                        _strSql += " UPDATE t_wmsOutRequest SET STATE = b.state ,operater =@operater,lastmodified = getdate() from t_wmsOutRequest a  ,t_wmsOutPickRequest b where  a.pickOrderNo = b.pickorderNo and pickOrderNo =@pickOrderNo";
+                        _strSql += " UPDATE t_wmsOutRequest SET STATE = b.state ,operater =@operater,lastmodified = getdate() from t_wmsOutRequest a  ,t_wmsOutPickRequest b where  a.pickOrderNo = b.pickorderNo and b.pickOrderNo =@pickOrderNo";
 
                         sqlCmd.CommandText = _strSql;
                         sqlCmd.Parameters.AddWithValue("@pickOrderNo", m.CmdParameters[0]);
@@ -662,7 +662,7 @@ namespace ZalviRo.wms.Data.Model
                     break;
                 case 2400:
                     {//订单优先级更改
-                        _strSql = " update t_wmsOutPickRequest set priority =@priority ,operater =@operId,lastmodified = getdate()  where pickOrderNo in " + m.CmdParameters[0];
+                        _strSql = " update t_wmsOutPickRequest set priority =@priority ,operater =@operId,lastmodified = getdate()  where pickOrderNo in " + Customer_Imp.addIdList(sqlCmd, m.CmdParameters[0]);
                         sqlCmd.CommandText = _strSql;
                         sqlCmd.Parameters.AddWithValue("@priority", m.CmdParameters[1]);
                         sqlCmd.Parameters.AddWithValue("@operId", m.CmdParameters[2]);

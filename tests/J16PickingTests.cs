@@ -381,7 +381,10 @@ namespace ZalviRo.Wms.Data.Tests
             var page = pick.Query(" and pickOrderNo = 'P1'");
             Assert.Equal((3, 1), (Picking.Int(page.Tables[0].Rows[0]["detailCnt"]), Picking.Int(page.Tables[1].Rows[0][0])));
             Assert.Equal(3, pick.getOutDetailMerged().Tables[0].Rows.Count);
-            Assert.Equal(3, new WmsOutPickRequest("P1").outDetailsMergedByOrderNo.Count);
+            var loaded = new WmsOutPickRequest("P1");
+            Assert.Equal(3, loaded.outDetails.Count);
+            Assert.NotSame(loaded.outDetails, loaded.outDetailsMergedByOrderNo);   // each property has its own rows
+            Assert.Equal(3, loaded.outDetailsMergedByOrderNo.Count);
             Assert.Equal(3, pick.getPickDetailByOrder("SO1", false).Tables[0].Rows.Count);
             var byPick = pick.getPickDetailByOrder("P1", true);
             Assert.Equal(new[] { 1, 3, 2 }, byPick.Tables.Cast<DataTable>().Select(t => t.Rows.Count));
