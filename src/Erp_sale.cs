@@ -76,8 +76,9 @@ namespace ZalviRo.wms.Data.Model
                 // becomes an empty quoted string through + "".
                 s = s + "'" + (rmodel.orderNo + "").Replace("'", "''") + "',";
             }
-            // Drops the trailing comma. With no rows the string is empty, and Substring then
-            // throws ArgumentOutOfRangeException.
+            // With no rows there is no sale order to update.
+            if (s.Length == 0) return 0;
+            // Drops the trailing comma.
             s = s.Substring(0,s.Length-1);
             // More than one order uses "in (...)" and a single order uses "=". Both become a where
             // clause passed as text in slot 1.

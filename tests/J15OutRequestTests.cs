@@ -129,6 +129,7 @@ namespace ZalviRo.Wms.Data.Tests
 
             // the ERP sales of the pick order's requests get its number and state
             Assert.Equal(2, new Erp_sale().updatePickStatus("PK1", enumOutStockRequestStatus.拣货完成));
+            Assert.Equal(0, new Erp_sale().updatePickStatus("PK9", enumOutStockRequestStatus.拣货完成));
             var p1 = new Erp_sale("P1");
             Assert.Equal(("PK1", 3), (p1.pickOrder, p1.wms_state));
             Assert.Equal("", new Erp_sale("P3").pickOrder);
