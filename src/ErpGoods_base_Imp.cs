@@ -228,7 +228,9 @@ namespace ZalviRo.wms.Data.Model {
   				// Only columns whose value differs from the loaded baseline appear in SET. A field
   				// set back to its original value is not written.
   				_strSql = "UPDATE dbo.T_ERPGOODS {0} WHERE ID = @ID";
-  				_strSql = string.Format(_strSql, getChangedFields(tmpObj));
+  				string changedFields = getChangedFields(tmpObj);
+  				// With no changed field the command stays empty, and nothing runs.
+  				_strSql = changedFields == " set" ? "" : string.Format(_strSql, changedFields);
 			}
 			//修改单条语句
 			if (_op_flag == 10)

@@ -30,7 +30,8 @@ namespace ZalviRo.Wms.Data.Tests
         [Fact]
         public void Packings_and_barcodes_find_the_erp_goods()
         {
-            new ErpGoods_base { goodsId = "P1", goodsName = "维生素C", barCode = "6901" }.Add();
+            int vitaminC = new ErpGoods_base { goodsId = "P1", goodsName = "维生素C", barCode = "6901" }.Add();
+            Assert.Equal(0, new ErpGoods_base(vitaminC).Update());   // nothing changed, nothing written
             new ErpGoods_base { goodsId = "P2", goodsName = "维生素E", barCode = "6902" }.Add();
             new Erp_packing { goodsId = "P1", barcode = "16901", packingUnit = "盒", packingQty = 10 }.Add();
             new Erp_packing { goodsId = "P1", barcode = "26901", packingUnit = "箱", packingQty = 200 }.Add();
