@@ -52,7 +52,7 @@ namespace ZalviRo.wms.Data.Model
 		/// <returns></returns>
 		public DataSet QueryByName()
 		{
-			return CustQuery (100);
+			return CustQuery (110);
 		}
 
 		/// <summary>

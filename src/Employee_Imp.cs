@@ -27,6 +27,11 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.CommandText = _strSql;
                     sqlCmd.Parameters.AddWithValue("@DEPT", tmpObj.CmdParameters[0]);
                     break;
+                case 110:
+                    _strSql = "SELECT TOP 100 * FROM T_EMPLOYEE WHERE EM_NAME = @NAME";
+                    sqlCmd.CommandText = _strSql;
+                    sqlCmd.Parameters.AddWithValue("@NAME", tmpObj._em_name);
+                    break;
                 case 200:
                     _strSql = "SELECT * FROM T_EMPLOYEE WHERE EM_ACCOUNT = @ACCOUNT AND DR=1 AND EM_PASSWD=@PASSWD";
                     sqlCmd.CommandText = _strSql;

@@ -27,7 +27,7 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.CommandText = _strSql;
                     break;
                 case 100:
-                    _strSql = "SELECT * FROM t_erp_purch_receive_log WHERE NAME = @NAME";
+                    _strSql = "SELECT * FROM t_erp_purch_receive_log WHERE preInOrder = @NAME";
                     sqlCmd.CommandText = _strSql;
                     sqlCmd.Parameters.AddWithValue("@NAME", modelObj.CmdParameters[0]);
                     break;

@@ -27,7 +27,7 @@ namespace ZalviRo.wms.Data.Model
                     sqlCmd.CommandText = _strSql;
                     break;
                 case 100:
-                    _strSql = "SELECT * FROM t_tmsTranRequestDetail WHERE NAME = @NAME";
+                    _strSql = "SELECT * FROM t_tmsTranRequestDetail WHERE transNo = @NAME";
                     sqlCmd.CommandText = _strSql;
                     sqlCmd.Parameters.AddWithValue("@NAME", model.CmdParameters[0]);
                     break;

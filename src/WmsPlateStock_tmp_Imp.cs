@@ -236,7 +236,7 @@ namespace ZalviRo.wms.Data.Model
 
                 break;  
 			case 100:
-				_strSql = "SELECT * FROM t_wmsPlateStock_tmp WHERE NAME = @NAME"; 
+				_strSql = "SELECT * FROM t_wmsPlateStock_tmp WHERE plateId like '%'+@NAME+'%'"; 
                 sqlCmd.CommandText=_strSql;
                 sqlCmd.Parameters.AddWithValue("@NAME",tmpObj.CmdParameters[0]);
                 break; 

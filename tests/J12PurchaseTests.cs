@@ -73,6 +73,7 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(8m, Convert.ToDecimal(sums.Rows.Cast<DataRow>().Single()["newCount4Valid"]));
             Assert.Equal(2, purch.getReceivePreSumByPreNo("PRE1").Rows.Count);
             new Erp_purch_receive_log { preInOrder = "PRE1", pur_order = "PO1", purch_d_id = lines[0], shipId = shipId, receiveCount = 8 }.Add();
+            Assert.Equal("PO1", Assert.Single(new Erp_purch_receive_log().QueryByName("PRE1").Tables[0].Rows.Cast<DataRow>())["pur_order"]);
             var ship = new Erp_purch_ship();
             Assert.Equal("G1", ship.getShipReceiveDetail("S1").Rows[0]["goods_id"]);
             Assert.Single(ship.getShipReceiveDetail(shipId).Rows);

@@ -34,6 +34,7 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal(0, new WmsPlateStock(11, "2002").ID);
             Assert.Equal(2, new WmsPlateStock().getPlateStock("2001").Rows.Count);
             Assert.Equal(3m, new WmsPlateStock_tmp("2001", 12).count);
+            Assert.Equal(2, new WmsPlateStock_tmp().QueryByName("200").Tables[0].Rows.Count);
             Assert.Equal(new[] { "6911", "6912" }, new WmsPlateStock_tmp().getPlateStockDetail("2001").Rows.Cast<DataRow>().Select(r => r["barcode"].ToString()).OrderBy(x => x));
 
             // emptied: a part out is written to the plate's stock; all out removes it, the last one clears the plate

@@ -50,6 +50,7 @@ namespace ZalviRo.Wms.Data.Tests
             Assert.Equal("张三", again.em_name);
 
             Assert.Equal(new[] { "张三", "李四" }, Staff.Sorted(new Employee().GetActivedEmplyeesByDept(store), "em_name"));
+            Assert.Equal(li, Convert.ToInt32(Assert.Single(new Employee { em_name = "李四" }.QueryByName().Tables[0].Rows.Cast<DataRow>())["ID"]));
             Assert.Equal(3, new DeptEmp().GetActivedEmpDept().Rows.Count);
             Assert.Equal(2, new Department(store).QueryMembers().Rows.Count);
             Assert.Equal(new[] { "仓储部" }, Staff.Col(new Employee(li).GetDepartments(), "dep_name"));

@@ -64,6 +64,7 @@ namespace ZalviRo.Wms.Data.Tests
 
             Assert.Equal("沪A001", new TmsTranRequest("T001").viechleNo);
             Assert.Equal(new[] { "P1", "P2" }, Col(req.getTranRequestDetail("T001"), "pickOrderNo"));
+            Assert.Equal(new[] { "P1", "P2" }, Col(new TmsTranRequestDetail().QueryByName("T001").Tables[0], "pickOrderNo"));
             Assert.Equal(new[] { "C1名", "C2名" }, Col(req.getTransRequestsDetail4Wince("T001", 0), "客户"));
             Assert.Equal(2, req.getTransRequestsDetailCount("T001", 0));
             Assert.Equal(0, req.getTransRequestsDetailCount("T001", (enumTranDetailStatus)1));
