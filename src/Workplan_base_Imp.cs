@@ -153,7 +153,7 @@ namespace ZalviRo.wms.Data.Model
         {
             get
             {
-                return enumDbInstance.dbShell;
+                return enumDbInstance.WMS;
             }
         }
     }
